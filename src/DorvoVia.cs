@@ -1,0 +1,62 @@
+using System;
+using IKVM.Attributes;
+using IKVM.Runtime;
+using System.Runtime.CompilerServices;
+
+using java.io;
+
+public class DorvoVia : global::java.lang.Object
+{
+    internal static string fileName;
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    [LineNumberTable(new byte[] { 160, 189, 134, 159, 56, 195 })]
+    public static void generateClass(string str1, string str2)
+    {
+        // Failures from the secure store that map to a Java exception are swallowed, so nothing
+        // reports whether the insert happened.
+        try
+        {
+            global::Securitydb.Secure sc = new global::Securitydb.Secure();
+            // The key is the first argument with ".wl" appended, and the same string is passed
+            // twice; "Prog" becomes "Prog.wl".
+            global::Securitydb.Secure.InsertSecure(new global::java.lang.StringBuilder().append(str1).append(".wl").toString(), 0, "dorvoviaclass", new global::java.lang.StringBuilder().append(str1).append(".wl").toString(), str2);
+        }
+        catch (System.Exception ex)
+        {
+            // Only exceptions that have no Java mapping are rethrown.
+            if (ByteCodeHelper.MapException<global::java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused) == null)
+            {
+                throw;
+            }
+        }
+    }
+
+    [LineNumberTable(new byte[] { 160, 203, 166, 134, 159, 0, 131 })]
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static string Run(string str)
+    {
+        // Stays empty when the lookup throws a Java-mappable exception, so an empty result can
+        // mean either a failed lookup or an empty stored value.
+        string result = "";
+        try
+        {
+            global::Securitydb.Secure sc = new global::Securitydb.Secure();
+            result = global::Securitydb.Secure.RetreiveSecure(str, 0);
+        }
+        catch (System.Exception ex)
+        {
+            if (ByteCodeHelper.MapException<global::java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused) == null)
+            {
+                throw;
+            }
+        }
+
+        return result;
+    }
+
+    [LineNumberTable(32)]
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public DorvoVia()
+    {
+    }
+}

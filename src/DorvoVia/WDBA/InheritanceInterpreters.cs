@@ -1,0 +1,288 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+
+namespace DorvoVia.WDBA{
+public sealed class InheritanceInterpreters:java.lang.Object
+{
+	public static void ia(){}
+	internal static int i1;
+	internal static int j;
+	public static int ty;
+	public string lockpwd;
+	public string pwd;
+	internal static DorvoVia.WDBA.CSerializeDB ob;
+	internal static java.io.ObjectOutputStream ob1;
+	internal static java.io.Console console = global::java.lang.System.console();
+
+	public static void add(object obj, string str)
+	{
+		try
+		{
+			ob = (new DorvoVia.WDBA.CSerializeDB());
+			ob.serialize(obj, str);
+		}
+		catch (System.Exception v0)
+		{
+			System.Exception vabzy = v0;
+			global::java.lang.System.@out.println("" +vabzy);
+		}
+	}
+
+	public static void Encrypt(object obj, string str)
+	{
+		try
+		{
+			ob = (new DorvoVia.WDBA.CSerializeDB());
+			DorvoVia.WDBA.StringEncrypter vabzy = (new DorvoVia.WDBA.StringEncrypter(java.lang.Object.instancehelper_toString(obj)));
+			string vabl = vabzy.encrypt(java.lang.Object.instancehelper_toString(obj));
+			ob.serialize(vabl, (str+"1"));
+		}
+		catch (System.Exception v0)
+		{
+			System.Exception vabcw = v0;
+			global::java.lang.System.@out.println("" +vabcw);
+		}
+	}
+
+	public static void Decrypt(string str, object obj)
+	{
+		try
+		{
+			DorvoVia.WDBA.WDBADZ vabzy = (new DorvoVia.WDBA.WDBADZ());
+			DorvoVia.WDBA.WDBADZ.deserialize((str+"1"), obj);
+		}
+		catch (System.Exception) {}
+	}
+
+	public InheritanceInterpreters()
+	{
+		lockpwd = " ";
+		pwd = " ";
+	}
+
+	private static string tablePath(string name, string ext)
+	{
+		string path = "/mnt/sda2/"+name+ext;
+		string dir = (new java.io.File("/mnt/sda2/")).getCanonicalPath();
+		if (!(new java.io.File(path)).getCanonicalPath().StartsWith(dir + java.io.File.separator, StringComparison.Ordinal))
+			throw new java.io.IOException("Invalid table name: " + name);
+		return path;
+	}
+
+	public static string deserialize(string str1, string str2, string str3, java.util.LinkedList ll1, java.util.LinkedList ll2)
+	{
+		global::java.lang.System.@out.println("--------------------------------------------------------------------------------");
+		global::java.lang.System.@out.println("    W      D   B  A     D A T A B A S E   Non sql(*)  Nordvale  copy right 2014 @  all  rights   reserved");
+		global::java.lang.System.@out.println("--------------------------------------------------------------------------------");
+		string ss = " ";
+		try
+		{
+			java.io.FileInputStream oj = (new java.io.FileInputStream(tablePath(str2, ".wdba")));
+			java.io.ObjectInputStream gojdj = (new java.io.ObjectInputStream(oj));
+			object ojd = gojdj.readObject();
+			ss = global::java.lang.Object.instancehelper_toString(ojd);
+			java.util.TreeSet ojl = (new java.util.TreeSet());
+			java.util.StringTokenizer strtok = (new java.util.StringTokenizer(global::java.lang.Object.instancehelper_toString(ojd)));
+			java.util.HashMap ght1 = (new java.util.HashMap());
+			do
+			{
+				if (!strtok.hasMoreTokens())
+					break;
+				ght1.put(global::java.lang.Integer.valueOf(i1), strtok.nextToken());
+				i1++;
+				global::java.lang.System.@out.println("");
+			}
+			while (true);
+			java.util.Set st = ght1.entrySet();
+			global::java.lang.System.@out.println("--------------------------------------------------------------------------------");
+			java.util.HashMap ht1 = (new java.util.HashMap());
+			int outpu = 0;
+			if (str1.Equals("SelectAll"))
+			{
+				java.util.Iterator iii = st.iterator();
+				do
+				{
+					if (!iii.hasNext())
+						break;
+					java.util.Map.Entry ennn = (java.util.Map.Entry)iii.next();
+					java.util.StringTokenizer uij = (new java.util.StringTokenizer(java.lang.Object.instancehelper_toString(ennn.getValue()), "{"));
+					string utyt = uij.nextToken();
+					java.util.StringTokenizer stt = (new java.util.StringTokenizer(utyt, "}"));
+					string strtok_2 = stt.nextToken();
+					strtok_2 = strtok_2.Trim();
+					string str = strtok_2.Replace("=", " ");
+					string strtok_3 = str.Replace(",", " ");
+					string strtok_4 = strtok_3.Replace("[", " ");
+					string strtok_5 = strtok_4.Replace("]", " ");
+					outpu++;
+					ht1.put(global::java.lang.Integer.valueOf(outpu), strtok_5);
+				}
+				while (true);
+				for(int out1 = 1; out1 <= ht1.size(); out1++)
+				{
+					global::java.lang.System.@out.print((" "+ht1.get(global::java.lang.Integer.valueOf(out1))));
+					global::java.lang.System.@out.print("|");
+				}
+			}else if (str1.Equals("Insert"))
+			{
+				try
+				{
+					java.util.ArrayList an1 = (new java.util.ArrayList());
+					java.util.ArrayList an2 = (new java.util.ArrayList());
+					new java.io.BufferedReader((new java.io.InputStreamReader(global::java.lang.System.@in)));
+					new java.io.BufferedReader((new java.io.InputStreamReader(global::java.lang.System.@in)));
+					new java.io.BufferedReader((new java.io.InputStreamReader(global::java.lang.System.@in)));
+					new java.io.BufferedReader((new java.io.InputStreamReader(global::java.lang.System.@in)));
+					new java.io.BufferedReader((new java.io.InputStreamReader(global::java.lang.System.@in)));
+					console.printf("Table name:", new object[0]);
+					string tn1 = str2;
+					int get = ll1.size()-1;
+					console.printf(("columns="+get), new object[0]);
+					for(int st1 = 0; st1 <= get; st1++)
+					{
+						console.printf("Column name:", new object[0]);
+						string s1 = java.lang.Object.instancehelper_toString(ll1.get(st1));
+						ty++;
+						an1.add(s1);
+					}
+					int locVal = ll2.size()-1;
+					console.printf(("values?:"+locVal), new object[0]);
+					for(int lc2 = 0; lc2 <= locVal; lc2++)
+					{
+						console.printf("VALUE:", new object[0]);
+						string v1 = java.lang.Object.instancehelper_toString(ll2.get(lc2));
+						an2.add(v1);
+					}
+					java.util.ArrayList era = (new java.util.ArrayList());
+					era.add(an1);
+					era.add(an2);
+					add(era, tn1);
+				}
+				catch (System.Exception) {}
+			}else if (str1.Equals("Sort"))
+			{
+				global::java.lang.System.@out.println("--------------------------------------------------------------------------------");
+				java.util.TreeSet tree = new java.util.TreeSet();
+				tree.add(java.lang.Object.instancehelper_toString(ojd));
+				global::java.lang.System.@out.print((" "+tree));
+				global::java.lang.System.@out.print("|");
+			}
+			else if (str1.Equals("EncryptData"))
+			{
+				global::java.lang.System.@out.println("--------------------------------------------------------------------------------");
+				ojl.add(java.lang.Object.instancehelper_toString(ojd));
+				global::java.lang.System.@out.print((" "+ojl));
+				Encrypt(ojl, str2);
+				global::java.lang.System.@out.print("|");
+			}
+			else if (str1.Equals("Encrypt"))
+			{
+				DorvoVia.WDBA.FileEncryptor fins = (new DorvoVia.WDBA.FileEncryptor("DES/ECB/PKCS5Padding", tablePath(str2, ".wdba")));
+				fins.encrypt();
+			}
+			else if (str1.Equals("Dencrypt"))
+			{
+				DorvoVia.WDBA.FileEncryptor gf = (new DorvoVia.WDBA.FileEncryptor("DES/ECB/PKCS5Padding", tablePath(str2, ".wdba.enc")));
+				gf.decrypt();
+			}
+			else if (str1.Equals("DecryptData"))
+			{
+				ojl.add(java.lang.Object.instancehelper_toString(ojd));
+				Decrypt(str2, ojl);
+			}
+			else if (str1.Equals("Select"))
+			{
+				global::java.lang.System.@out.println("--------------------------------------------------------------------------------");
+				java.util.TreeSet tree1 = new java.util.TreeSet();
+				tree1.add(java.lang.Object.instancehelper_toString(ojd));
+				java.util.StringTokenizer strtok1 = (new java.util.StringTokenizer(tree1.toString(), "{"));
+				string strtok_1 = strtok1.nextToken();
+				java.util.StringTokenizer stt1 = (new java.util.StringTokenizer(strtok_1, "}"));
+				string strtok_2 = stt1.nextToken();
+				strtok_2 = strtok_2.Trim();
+				string str = strtok_2.Replace("=", " ");
+				string strtok_3 = str.Replace(",", " ");
+				string strtok_4 = strtok_3.Replace("[", " ");
+				string strtok_5 = strtok_4.Replace("]", " ");
+				int row = java.lang.Integer.parseInt(str3);
+				java.util.StringTokenizer strtok2 = (new java.util.StringTokenizer(strtok_5));
+				java.util.HashMap ght11 = (new java.util.HashMap());
+				int out1 = 0;
+				do
+				{
+					if (!strtok2.hasMoreTokens())
+						break;
+					ght11.put(global::java.lang.Integer.valueOf(out1), strtok2.nextToken());
+					out1++;
+				}
+				while (true);
+				java.util.Set st1 = ght11.entrySet();
+				java.util.Iterator iii1 = st1.iterator();
+				java.util.HashMap ht11 = (new java.util.HashMap());
+				int outpu1 = 0;
+				do
+				{
+					if (!iii1.hasNext())
+						break;
+					java.util.Map.Entry ennn = (java.util.Map.Entry)iii1.next();
+					outpu1++;
+					ht11.put(global::java.lang.Integer.valueOf(outpu1), java.lang.Object.instancehelper_toString(ennn.getValue()));
+				}
+				while (true);
+				global::java.lang.System.@out.println(java.lang.String.valueOf(ht11.get(global::java.lang.Integer.valueOf(row))));
+			}
+			else if (str1.Equals("SortReverse"))
+			{
+				java.util.StringTokenizer strtok3 = (new java.util.StringTokenizer(java.lang.Object.instancehelper_toString(ojd)));
+				java.util.HashMap ht11 = (new java.util.HashMap());
+				int outpu1 = 0;
+				do
+				{
+					if (!strtok3.hasMoreTokens())
+						break;
+					global::java.lang.System.@out.print(("" + strtok3.nextToken()));
+					ht11.put(global::java.lang.Integer.valueOf(outpu1), strtok3.nextToken());
+					outpu1++;
+					global::java.lang.System.@out.println("");
+				}
+				while (true);
+				java.util.Set st1 = ht11.entrySet();
+				global::java.lang.System.@out.println("--------------------------------------------------------------------------------");
+				java.util.HashMap ht2 = (new java.util.HashMap());
+				int row = 0;
+				java.util.Iterator iii1 = st1.iterator();
+				do
+				{
+					if (!iii1.hasNext())
+						break;
+					java.util.Map.Entry ennn = (java.util.Map.Entry)iii1.next();
+					java.util.StringTokenizer uij = (new java.util.StringTokenizer(java.lang.Object.instancehelper_toString(ennn.getValue()), "{"));
+					string utyt = uij.nextToken();
+					java.util.StringTokenizer stt = (new java.util.StringTokenizer(utyt, "}"));
+					string strtok_2 = stt.nextToken();
+					strtok_2 = strtok_2.Trim();
+					string str = strtok_2.Replace(",", " ");
+					string strtok_3 = str.Replace("[", " ");
+					string strtok_4 = strtok_3.Replace("]", " ");
+					row++;
+					ht2.put(global::java.lang.Integer.valueOf(row), strtok_4);
+				}
+				while (true);
+			}
+			gojdj.close();
+			oj.close();
+		}
+		catch (java.io.IOException io)
+		{
+			global::java.lang.System.@out.println(io.getMessage());
+		}
+		catch (java.lang.ClassNotFoundException cat)
+		{
+			cat.printStackTrace();
+		}
+		return ss;
+	}
+}
+}
