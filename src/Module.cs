@@ -3,7 +3,7 @@ using System.Threading;
 using ikvm.runtime;
 
 /// <summary>
-/// Entry point that starts the IKVM Java runtime for this thread, runs DorvoVia.main and turns any
+/// Entry point that starts the IKVM Java runtime for this thread, runs JAS.main and turns any
 /// escaping exception into exit code 1.
 /// </summary>
 internal class Module {
@@ -12,7 +12,7 @@ internal class Module {
         int result = 0;
         try {
         	ikvm.runtime.Startup.enterMainThread();
-            global::DorvoVia.main(global::ikvm.runtime.Startup.glob(a, 0));
+            global::JAS.main(global::ikvm.runtime.Startup.glob(a, 0));
         } catch (Exception x) {
             global::java.lang.Thread thread = global::java.lang.Thread.currentThread();
             // Hands the mapped Java exception to the thread group so it is reported like an

@@ -64,7 +64,7 @@ public class RuntimeExec : java.lang.Object
 			string name = file.getName ();
 			object fileReader = new java.io.FileReader (new java.lang.StringBuilder().append(str).append(".java").toString());
 			object bufferedReader = new java.io.BufferedReader ((java.io.Reader)fileReader);
-			result = DorvoVia.compile ((java.io.PrintWriter)obj, (java.io.BufferedReader)bufferedReader, name, new java.lang.StringBuilder().append(utils.StringUtils.removeExtension(new java.lang.StringBuilder().append(str).append(".java").toString())).append(".class").toString(), null, ((num == 0) ? 1 : 0) != 0, num2, num3);
+			result = JAS.compile ((java.io.PrintWriter)obj, (java.io.BufferedReader)bufferedReader, name, new java.lang.StringBuilder().append(utils.StringUtils.removeExtension(new java.lang.StringBuilder().append(str).append(".java").toString())).append(".class").toString(), null, ((num == 0) ? 1 : 0) != 0, num2, num3);
 		}
 		catch (System.Exception ex)
 		{

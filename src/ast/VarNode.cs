@@ -13,6 +13,8 @@ namespace ast {
     private bool field;
     private FieldSymbol fieldSymbol;
     public static String THIS = "this";
+    // Class-initialisation trigger, called before the class is first used.
+    public static void ir() { }
     public VarNode(String str, int i1, int i2) : base(i1, i2) {
       type = null;
       symbol = null;

@@ -38,6 +38,9 @@ namespace compiler
             }
 
         }
+        public static Modifier iu { get { return public_Renamed; } }
+        public static Modifier iv { get { return protected_Renamed; } }
+        public static Modifier iw { get { return private_Renamed; } }
         private string value;
 
 		internal static Modifier public_Renamed = new Modifier("public");

@@ -100,6 +100,11 @@ namespace parser
 			}
 		}
 
+		// Class-initialisation trigger: runs the static constructor, which unpacks the tables.
+		public static void ed()
+		{
+		}
+
 		static parser()
 		{
 			_production_table = lr_parser.unpackFromStrings(new string[] { "" });

@@ -1,0 +1,39 @@
+using System.Diagnostics;
+using System.IO;
+
+namespace DorvoVia.Tests
+{
+    // Runs the built DorvoVia.exe under Mono as a user would, in a given working directory.
+    internal static class ProgramRun
+    {
+        internal static readonly string Exe = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "DorvoVia.exe");
+
+        internal static (int ExitCode, string Output) Start(string workDir, string input, params string[] args)
+        {
+            var info = new ProcessStartInfo("mono", "\"" + Exe + "\" " + string.Join(" ", args))
+            {
+                WorkingDirectory = workDir,
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            using (var p = Process.Start(info))
+            {
+                var errors = p.StandardError.ReadToEndAsync();
+                if (input != null) p.StandardInput.Write(input);
+                p.StandardInput.Close();
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return (p.ExitCode, output + errors.Result);
+            }
+        }
+
+        internal static string NewDirectory()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dorvovia-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+    }
+}
