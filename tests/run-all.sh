@@ -8,4 +8,10 @@ for p in mono-complete jasmin-sable; do dpkg -s "$p" >/dev/null 2>&1 || need="$n
 if [ -n "$need" ]; then apt-get update -qq && apt-get install -y -qq $need >/dev/null; fi
 export MONO_IOMAP=all
 dotnet build DorvoVia.csproj -nologo -v q
-dotnet test tests/DorvoVia.Tests -nologo -v q
+log=$(mktemp)
+set +e
+dotnet test tests/DorvoVia.Tests -nologo -v q 2>&1 | tee "$log"
+rc=${PIPESTATUS[0]}
+set -e
+sed -nE 's/.*Failed: +([0-9]+), Passed: +([0-9]+),.*/tests: \2 passed, \1 failed/p' "$log"
+exit "$rc"

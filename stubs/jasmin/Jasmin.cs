@@ -1,5 +1,6 @@
 // Stand-in for the Jasmin assembler: jasmin.Main.assemble hands the source file on to Debian's
-// jasmin-sable assembler (the `jasmin` command) and reports on System.out/err as Jasmin does;
+// jasmin-sable assembler (the `jasmin` command) and reports on System.out/err as Jasmin does, with
+// "Generated: <class file>" once the class is written;
 // jasmin.jas's base types are shells for the classes in compiler/source.cs.
 namespace jasmin
 {
@@ -13,6 +14,17 @@ namespace jasmin
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
             info.RedirectStandardError = true;
+            string classFile = null;
+            foreach (string line in System.IO.File.ReadAllLines(fname))
+            {
+                string[] words = line.Trim().Split(new char[] { ' ', '\t' }, System.StringSplitOptions.RemoveEmptyEntries);
+                if (words.Length > 1 && words[0] == ".class")
+                {
+                    classFile = System.IO.Path.Combine(dest ?? ".", words[words.Length - 1] + ".class");
+                    break;
+                }
+            }
+            System.DateTime start = System.DateTime.Now.AddSeconds(-1);
             try
             {
                 using (var p = System.Diagnostics.Process.Start(info))
@@ -22,6 +34,10 @@ namespace jasmin
                     p.WaitForExit();
                     java.lang.System.@out.print(output);
                     java.lang.System.err.print(errors.Result);
+                }
+                if (classFile != null && System.IO.File.Exists(classFile) && System.IO.File.GetLastWriteTime(classFile) >= start)
+                {
+                    java.lang.System.@out.println("Generated: " + classFile);
                 }
             }
             catch (System.ComponentModel.Win32Exception x)
