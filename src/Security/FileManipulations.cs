@@ -106,7 +106,7 @@ namespace Security{
         public static void writeToFile(string s1, string s2, int i) {
             // In "rw" mode a missing file is created, and seeking past the end grows the file when
             // the bytes are written.
-            java.io.RandomAccessFile r = new java.io.RandomAccessFile(folder, "rw");
+            java.io.RandomAccessFile r = new java.io.RandomAccessFile(s1, "rw");
             r.seek((long)i);
             r.write(java.lang.String.instancehelper_getBytes(s2));
             r.close();

@@ -59,6 +59,7 @@ namespace java.lang
         // string for a zero-width match at the start.
         public static string[] instancehelper_split(string s, string regex)
         {
+            regex = javaRegex.Replace(regex, "$1<");
             string[] parts = new Regex(regex, RegexOptions.ExplicitCapture).Split(s);
             int start = 0;
             if (parts.Length > 1 && parts[0].Length == 0 && s.Length > 0)
@@ -111,6 +112,9 @@ namespace java.lang
         {
             return Object.instancehelper_toString(o);
         }
+
+        // Java reads "\<" as a plain "<"; .NET would take "\<name>" for a group reference.
+        private static readonly Regex javaRegex = new Regex(@"(?<!\\)((?:\\\\)*)\\<");
     }
 
     public sealed class Class : Object

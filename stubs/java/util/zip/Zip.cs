@@ -1,0 +1,44 @@
+// Stand-in for java.util.zip's CRC32 and ZipEntry: the members sun.tools.jar's classes call. CRC32
+// hands on to the Crc32.NET package.
+namespace java.util.zip
+{
+    public class CRC32 : java.lang.Object
+    {
+        private uint crc;
+
+        public void update(int b)
+        {
+            crc = Force.Crc32.Crc32Algorithm.Append(crc, new byte[] { (byte)b });
+        }
+
+        public void update(byte[] b, int off, int len)
+        {
+            crc = Force.Crc32.Crc32Algorithm.Append(crc, b, off, len);
+        }
+
+        public long getValue()
+        {
+            return crc;
+        }
+    }
+
+    public class ZipEntry : java.lang.Object
+    {
+        private readonly string name;
+
+        public ZipEntry(string name)
+        {
+            this.name = name;
+        }
+
+        public string getName()
+        {
+            return name;
+        }
+
+        public override string toString()
+        {
+            return name;
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using System.IO;
+using System.Text;
+using Xunit;
+using FileManipulations = global::Security.FileManipulations;
+
+namespace DorvoVia.Tests
+{
+    // Text-file records, Excel-backed stores, the marker-file converter, child processes and the jar
+    // tool's pieces, called as a program using the library calls them.
+    public class LibraryStoresTests
+    {
+        [Fact]
+        public void TextFileRecordsAreWrittenAppendedReplacedAndRead()
+        {
+            string file = Path.Combine(ProgramRun.NewDirectory(), "records.txt");
+            var records = new FileManipulations();
+            records.insert("row1\nrow2", file);
+            FileManipulations.folder = file;
+            FileManipulations.InsertRows("\nrow3");
+            FileManipulations.ReplaceRows("ROW", 0);
+            Assert.Equal("ROW1\nrow2\nrow3", Encoding.ASCII.GetString(FileManipulations.readFromFile(file, 0, 14)));
+            FileManipulations.writeToFile(file + ".2", "row4", 0);
+            Assert.Equal("row4", File.ReadAllText(file + ".2"));
+            java.util.LinkedList rows = records.retrieveDB(file);
+            Assert.Equal(3, rows.size());
+            Assert.Equal("row3", rows.get(2));
+            FileManipulations.FolderInput = new java.util.Scanner(new java.io.StreamInputStream(new MemoryStream(Encoding.ASCII.GetBytes(file + "\n"))));
+            Assert.Equal("row3", records.retrieve());
+            records.fdelete(file);
+            Assert.Equal(0, new FileInfo(file).Length);
+        }
+
+        [Fact]
+        public void MarkerFileBecomesJavaFileBesideIt()
+        {
+            string source = Path.Combine(ProgramRun.NewDirectory(), "Hello.dorvovia");
+            File.WriteAllText(source, "<IMPORT>\n<DorvoVia>\nclass Hello { }\n<% int x = 1; %>\n?>\n");
+            new com.ikvm.runtime.belrerex.CC(source);
+            string java = File.ReadAllText(Path.ChangeExtension(source, ".java"));
+            Assert.StartsWith("import  DorvoVia.IO.*;import java.util.*;", java);
+            Assert.EndsWith("import  java.awt.*class Hello { }\r\n\r\n int x = 1; \r\n", java);
+        }
+
+        [Fact]
+        public void JarToolStreamCountsChecksumAndSetTakesEachEntryOnce()
+        {
+            var crc = new java.util.zip.CRC32();
+            var stream = new sun.tools.jar.CRC32OutputStream(crc);
+            stream.write(Encoding.ASCII.GetBytes("12345678"));
+            stream.write('9');
+            Assert.Equal(0xCBF43926L, crc.getValue());
+            Assert.Equal(9, stream.ByteCount);
+            var entries = new sun.tools.jar.ZipEntrySet(new sun.tools.jar.Main());
+            var entry = new java.util.zip.ZipEntry("META-INF/");
+            Assert.True(entries.add((object)entry));
+            Assert.False(entries.add((object)entry));
+            Assert.False(entries.add((object)null));
+        }
+    }
+}
