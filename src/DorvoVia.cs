@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 using java.io;
 
-public class DorvoVia : global::java.lang.Object
+public class DorvoViaMain : global::java.lang.Object
 {
     internal static string fileName;
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -16,10 +16,10 @@ public class DorvoVia : global::java.lang.Object
         // reports whether the insert happened.
         try
         {
-            global::Securitydb.Secure sc = new global::Securitydb.Secure();
+            global::Securitydb.SecureG sc = new global::Securitydb.SecureG();
             // The key is the first argument with ".wl" appended, and the same string is passed
             // twice; "Prog" becomes "Prog.wl".
-            global::Securitydb.Secure.InsertSecure(new global::java.lang.StringBuilder().append(str1).append(".wl").toString(), 0, "dorvoviaclass", new global::java.lang.StringBuilder().append(str1).append(".wl").toString(), str2);
+            global::Securitydb.SecureG.InsertSecure(new global::java.lang.StringBuilder().append(str1).append(".wl").toString(), 0, "dorvoviaclass", new global::java.lang.StringBuilder().append(str1).append(".wl").toString(), str2);
         }
         catch (System.Exception ex)
         {
@@ -40,8 +40,8 @@ public class DorvoVia : global::java.lang.Object
         string result = "";
         try
         {
-            global::Securitydb.Secure sc = new global::Securitydb.Secure();
-            result = global::Securitydb.Secure.RetreiveSecure(str, 0);
+            global::Securitydb.SecureG sc = new global::Securitydb.SecureG();
+            result = global::Securitydb.SecureG.RetreiveSecure(str, 0);
         }
         catch (System.Exception ex)
         {
@@ -56,7 +56,7 @@ public class DorvoVia : global::java.lang.Object
 
     [LineNumberTable(32)]
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public DorvoVia()
+    public DorvoViaMain()
     {
     }
 }

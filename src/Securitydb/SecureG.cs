@@ -5,6 +5,7 @@ using IKVM.Runtime;
 using java;
 using jxl;
 using jxl.write;
+using DorvoVia.WDBA;
 
 namespace Securitydb {
 public class SecureG : java.lang.Object

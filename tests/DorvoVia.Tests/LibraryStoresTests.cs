@@ -42,6 +42,18 @@ namespace DorvoVia.Tests
         }
 
         [Fact]
+        public void ChildProcessesByTheThreeNamesReturnTheirOutput()
+        {
+            string bin = System.AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(bin, "stubs", "bin"))) bin = Path.GetDirectoryName(bin);
+            System.Environment.SetEnvironmentVariable("PATH", Path.Combine(bin, "stubs", "bin") + ":" + System.Environment.GetEnvironmentVariable("PATH"));
+            string missing = Path.Combine(ProgramRun.NewDirectory(), "absent.ht");
+            Assert.Equal("Could not open file: " + missing, RuntimeExec.call(missing));
+            Assert.Equal("Could not open file: " + missing, RuntimeExec.calljjj(missing));
+            Assert.Equal("         Could not open file: " + missing, RuntimeExec.call(missing, new java.io.StreamOutputStream(new MemoryStream())));
+        }
+
+        [Fact]
         public void JarToolStreamCountsChecksumAndSetTakesEachEntryOnce()
         {
             var crc = new java.util.zip.CRC32();
