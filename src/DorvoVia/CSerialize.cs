@@ -40,5 +40,15 @@ namespace DorvoVia
 				java.lang.System.@out.println(Throwable.instancehelper_getMessage(e));
 			}
 		}
+
+		// Serializes the number i to the object file the user names, as serialize does for any object.
+		[Throws(new string[]
+		{
+			"java.io.IOException"
+		})]
+		public virtual void send(int i)
+		{
+			serialize(Integer.valueOf(i));
+		}
 	}
 }

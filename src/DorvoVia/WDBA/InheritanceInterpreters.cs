@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 
 namespace DorvoVia.WDBA{
-public sealed class InheritanceInterpreters:java.lang.Object
+public sealed partial class InheritanceInterpreters:java.lang.Object
 {
 	public static void ia(){}
 	internal static int i1;

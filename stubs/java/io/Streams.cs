@@ -64,7 +64,8 @@ namespace java.io
 
         public string getCanonicalPath()
         {
-            return global::System.IO.Path.GetFullPath(path);
+            string full = global::System.IO.Path.GetFullPath(path);
+            return full.Length > 1 ? full.TrimEnd(global::System.IO.Path.DirectorySeparatorChar) : full;
         }
 
         public override string toString()

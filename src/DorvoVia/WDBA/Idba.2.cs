@@ -1,0 +1,7 @@
+namespace DorvoVia.WDBA
+{
+    public partial class IDBA
+    {
+        internal DorvoVia.WDBA.CSerializeDB ob;
+    }
+}
