@@ -77,6 +77,7 @@ namespace java.io
         // FileNotFoundException.
         internal static global::System.IO.FileStream open(string path, global::System.IO.FileMode mode, global::System.IO.FileAccess access)
         {
+            if (path.Length > 0 && path.Trim().Length == 0) path = "./" + path;
             try
             {
                 return new global::System.IO.FileStream(path, mode, access, global::System.IO.FileShare.ReadWrite | global::System.IO.FileShare.Delete);
