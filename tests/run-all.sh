@@ -6,6 +6,7 @@ export DEBIAN_FRONTEND=noninteractive
 need=""
 for p in mono-complete jasmin-sable; do dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"; done
 if [ -n "$need" ]; then apt-get update -qq && apt-get install -y -qq $need >/dev/null; fi
+. tests/setup-ui.sh
 export MONO_IOMAP=all
 dotnet build DorvoVia.csproj -nologo -v q
 log=$(mktemp)
