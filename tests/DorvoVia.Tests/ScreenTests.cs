@@ -16,7 +16,7 @@ namespace DorvoVia.Tests
     // (DISPLAY) with table form1 of the ODBC data source `hi` (tests/setup-ui.sh sets both up). Message boxes
     // print their text (DORVOVIA_DIALOGS=print), which each run returns with the rest of System.out.
     [Collection("Screens")]
-    public class ScreenTests
+    public class ScreenTests : IDisposable
     {
         private const string Sno = "T-9001";
         private static readonly string[] Row = { Sno, "11", "Motor", "2019", "4401", "2018", "4400", "7001", "2020", "3", "101", "202", "12-03-2020", "55", "66", "77", "8800" };
@@ -99,14 +99,23 @@ namespace DorvoVia.Tests
 
         private static void Store(string[] row)
         {
-            Sql("delete from form1 where sno=?", row[0]);
             Sql("insert into form1 values(?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)", row.Cast<object>().ToArray());
+        }
+
+        // Each test starts and ends with no record of its sno in the table.
+        public ScreenTests()
+        {
+            Dispose();
+        }
+
+        public void Dispose()
+        {
+            Sql("delete from form1 where sno=?", Sno);
         }
 
         [Fact]
         public void AddStoresTheRecord()
         {
-            Sql("delete from form1 where sno=?", Sno);
             string output = RunRecordScreen(s =>
             {
                 for (int i = 0; i < Row.Length; i++) Fields(s)[i].setText(Row[i]);
@@ -119,7 +128,6 @@ namespace DorvoVia.Tests
         [Fact]
         public void AddOfTextInANumberFieldStoresNothingAndPrintsTheError()
         {
-            Sql("delete from form1 where sno=?", Sno);
             string output = RunRecordScreen(s =>
             {
                 for (int i = 0; i < Row.Length; i++) Fields(s)[i].setText(Row[i]);
@@ -148,7 +156,6 @@ namespace DorvoVia.Tests
         [Fact]
         public void FindOfAnAbsentSnoSaysNotFound()
         {
-            Sql("delete from form1 where sno=?", Sno);
             string output = RunRecordScreen(s =>
             {
                 s.t2.setText(Sno);
