@@ -32,8 +32,6 @@ namespace classes
 	{
 		public htrans()
 		{
-			// A null layout means every component needs explicit setBounds; the controls reach
-			// x=770, wider than the 400-pixel frame size set in main.
 			getContentPane().setLayout(null);
 			JLabel titleLabel = new JLabel("New Record Entry");
 			titleLabel.setFont(new Font("Monotype Corsiva", Font.BOLD | Font.ITALIC, 50));
@@ -389,7 +387,7 @@ namespace classes
 		public static void main(string[] strarr)
 		{
 			htrans htrans = new htrans();
-			htrans.setSize(400, 600);
+			htrans.setSize(800, 600);
 			htrans.setVisible(true);
 		}
 
