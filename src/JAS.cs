@@ -32,9 +32,8 @@ public class JAS : global::java.lang.Object
             }
             catch (global::parser.LexingException)
             {
-                // A lexing error leaves symbol null, so nothing is compiled, but reporting
-                // continues below.
-                pw.println("");
+                // A lexing error leaves symbol null and counts as a parse error.
+                parser.report_error("", null);
             }
             catch (System.Exception ex2)
             {

@@ -81,7 +81,8 @@ namespace compiler
 
             // Arguments are popped last-first, so this must run before anything else pops the
             // runtime stack.
-            node.visitParams(this);
+            ast.Node[] args = node.@params == null ? new ast.Node[0] : node.@params.toArray();
+            for (int i = args.Length - 1; i >= 0; i--) args[i].accept(this);
 
             // After the arguments, the next runtime-stack value is the one pushed just before
             // them. VarNode reads slot 0 as "this".

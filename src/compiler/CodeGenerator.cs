@@ -45,8 +45,8 @@ namespace compiler
                     this.@out.append(";" + curClass.getName() + " class descriptor-----------------------------\n");
 
                     this.@out.append("aload 1\n");
-                    this.@out.append("bipush " + (object)curClass.getClassNumber() + "\n");
-                    this.@out.append("bipush " + (object)this.curHeapIndex + "\n");
+                    this.@out.append("ldc " + (object)curClass.getClassNumber() + "\n");
+                    this.@out.append("ldc " + (object)this.curHeapIndex + "\n");
 
                     this.@out.append("iastore\n");
                     storeOnHeap(curClass.getNumberOfFields());
@@ -64,7 +64,7 @@ namespace compiler
                 }
             }
 
-            this.@out.append("bipush " + (object)this.curHeapIndex + "\n");
+            this.@out.append("ldc " + (object)this.curHeapIndex + "\n");
             this.@out.append("istore 2\n");
         }
         
@@ -338,8 +338,8 @@ namespace compiler
         /// </summary>
         private void storeOnHeap(int el) {
             this.@out.append("aload 1\n");
-            this.@out.append("bipush " + (object)this.curHeapIndex++ + "\n");
-            this.@out.append("bipush " + (object)el + "\n");
+            this.@out.append("ldc " + (object)this.curHeapIndex++ + "\n");
+            this.@out.append("ldc " + (object)el + "\n");
             this.@out.append("iastore\n");
         }
     
