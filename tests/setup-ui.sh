@@ -24,5 +24,5 @@ User=dorvovia
 INI
 if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:99
-  [ -e /tmp/.X11-unix/X99 ] || { Xvfb :99 -screen 0 1024x768x24 >/dev/null 2>&1 & sleep 1; }
+  pgrep -f "Xvfb :99" >/dev/null || { rm -f /tmp/.X11-unix/X99 /tmp/.X99-lock; Xvfb :99 -screen 0 1024x768x24 >/dev/null 2>&1 & sleep 1; }
 fi
