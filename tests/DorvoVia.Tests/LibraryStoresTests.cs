@@ -31,6 +31,21 @@ namespace DorvoVia.Tests
         }
 
         [Fact]
+        public void ExcelStoresKeepClassTextAndEncryptedValues()
+        {
+            string dir = ProgramRun.NewDirectory();
+            string prog = Path.Combine(dir, "Prog");
+            DorvoViaMain.generateClass(prog, "class Prog { }");
+            Assert.Equal("class Prog { }", DorvoViaMain.Run(prog + ".wl"));
+            Assert.Equal("", DorvoViaMain.Run(prog + ".none"));
+            string keys = Path.Combine(dir, "keys.wl");
+            global::Securitydb.SecureG.EncryptSecure(keys, 0, "", "keys", "secret");
+            string stored = global::Securitydb.SecureG.RetreiveSecureGrid(keys, 0);
+            Assert.NotEqual("secret", stored);
+            Assert.Equal(global::Securitydb.SecureG.Encrypt("secret"), stored);
+        }
+
+        [Fact]
         public void MarkerFileBecomesJavaFileBesideIt()
         {
             string source = Path.Combine(ProgramRun.NewDirectory(), "Hello.dorvovia");
@@ -51,6 +66,9 @@ namespace DorvoVia.Tests
             Assert.Equal("Could not open file: " + missing, RuntimeExec.call(missing));
             Assert.Equal("Could not open file: " + missing, RuntimeExec.calljjj(missing));
             Assert.Equal("         Could not open file: " + missing, RuntimeExec.call(missing, new java.io.StreamOutputStream(new MemoryStream())));
+            File.WriteAllText("Callm.java", "class Main { public Main() { super(); } public void main() { print(1); } }");
+            Assert.Equal("", RuntimeExec.callm("Callm"));
+            File.Delete("Callm.class");
         }
 
         [Fact]
