@@ -55,7 +55,7 @@ internal partial class c2jio : c2jconv
             int stream = c_streamv + i * 48;
             c2jstring.cmemset(stream, 0, 48);
             C2JRTBase.setMEMINT(stream + 16, i);
-            C2JRTBase.setMEMINT(stream + 40, c2jio.ayf);
+            C2JRTBase.setMEMINT(stream + 40, c2jio.fn_flushstream);
         }
         C2JRTBase.setMEMINT(c_streamv + 0 + 4, cibuf_3);
         C2JRTBase.setMEMINT(c_streamv + 0 + 0, cibuf_3);
