@@ -1,15 +1,17 @@
 using IKVM.Runtime;
 using System;
 
-internal partial class StdioBridge : c2jconv
+internal partial class c2jio : c2jconv
 {
+	public static void bdr() { }
+
 	/// <summary>
 	/// Runs once, before StdioBridge is first used. Each routine is looked up by name and parameter
 	/// types. Each lookup, or small group of lookups, has its own try, so a failed lookup is
 	/// reported and the lookups after that block still run. A routine whose lookup failed is not
 	/// assigned a value here.
 	/// </summary>
-	static StdioBridge()
+	static c2jio()
 	{
 		// This must be set first, because every lookup below resolves the class through this name.
 		// Renaming the class means changing this string.
@@ -29,7 +31,7 @@ internal partial class StdioBridge : c2jconv
 		pc_crlf = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_crlf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_crlf", pc_crlf);
+			fn_crlf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_crlf", pc_crlf);
 		}
 		catch (System.Exception ex)
 		{
@@ -40,7 +42,7 @@ internal partial class StdioBridge : c2jconv
 		pc_fbuf = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mc_fbuf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fbuf", pc_fbuf);
+			fn_fbuf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fbuf", pc_fbuf);
 		}
 		catch (System.Exception ex)
 		{
@@ -49,7 +51,7 @@ internal partial class StdioBridge : c2jconv
 		pc_fill = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mc_fill = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fill", pc_fill);
+			fn_fill = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fill", pc_fill);
 		}
 		catch (System.Exception ex)
 		{
@@ -58,7 +60,7 @@ internal partial class StdioBridge : c2jconv
 		pc_flush = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_flush = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_flush", pc_flush);
+			fn_flush = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_flush", pc_flush);
 		}
 		catch (System.Exception ex)
 		{
@@ -67,7 +69,7 @@ internal partial class StdioBridge : c2jconv
 		pc_flushstream = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_flushstream = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_flushstream", pc_flushstream);
+			fn_flushstream = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_flushstream", pc_flushstream);
 		}
 		catch (System.Exception ex)
 		{
@@ -79,7 +81,7 @@ internal partial class StdioBridge : c2jconv
 		pc_fopen = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_fopen = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fopen", pc_fopen);
+			fn_fopen = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fopen", pc_fopen);
 		}
 		catch (System.Exception ex)
 		{
@@ -88,7 +90,7 @@ internal partial class StdioBridge : c2jconv
 		pc_fseek_hdr = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mc_fseek_hdr = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fseek_hdr", pc_fseek_hdr);
+			fn_fseek_hdr = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fseek_hdr", pc_fseek_hdr);
 		}
 		catch (System.Exception ex)
 		{
@@ -100,7 +102,7 @@ internal partial class StdioBridge : c2jconv
 		pc_fsetmode = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_fsetmode = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fsetmode", pc_fsetmode);
+			fn_fsetmode = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fsetmode", pc_fsetmode);
 		}
 		catch (System.Exception ex)
 		{
@@ -109,7 +111,7 @@ internal partial class StdioBridge : c2jconv
 		pc_fsopen = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_fsopen = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fsopen", pc_fsopen);
+			fn_fsopen = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fsopen", pc_fsopen);
 		}
 		catch (System.Exception ex)
 		{
@@ -139,19 +141,19 @@ internal partial class StdioBridge : c2jconv
 		// this block changes which routines a single failure takes down.
 		try
 		{
-			mcget0 = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cget0", pcget0);
-			mcget = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cget", pcget);
-			mcpush_back = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cpush_back", pcpush_back);
-			mccollect = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccollect", pccollect);
-			mcskip = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cskip", pcskip);
-			mcinp_char = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cinp_char", pcinp_char);
-			mcinp_str = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cinp_str", pcinp_str);
-			mcinp_set = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cinp_set", pcinp_set);
-			mcinp_int_base = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cinp_int_base", pcinp_int_base);
-			mcinp_int = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cinp_int", pcinp_int);
-			mcinp_float = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cinp_float", pcinp_float);
-			mcinp_main = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cinp_main", pcinp_main);
-			mc_input = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_input", pc_input);
+			fnget0 = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cget0", pcget0);
+			fnget = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cget", pcget);
+			fnpush_back = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cpush_back", pcpush_back);
+			fncollect = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccollect", pccollect);
+			fnskip = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cskip", pcskip);
+			fninp_char = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cinp_char", pcinp_char);
+			fninp_str = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cinp_str", pcinp_str);
+			fninp_set = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cinp_set", pcinp_set);
+			fninp_int_base = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cinp_int_base", pcinp_int_base);
+			fninp_int = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cinp_int", pcinp_int);
+			fninp_float = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cinp_float", pcinp_float);
+			fninp_main = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cinp_main", pcinp_main);
+			fn_input = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_input", pc_input);
 		}
 		catch (System.Exception ex)
 		{
@@ -160,7 +162,7 @@ internal partial class StdioBridge : c2jconv
 		pc_isterm = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mc_isterm = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_isterm", pc_isterm);
+			fn_isterm = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_isterm", pc_isterm);
 		}
 		catch (System.Exception ex)
 		{
@@ -170,7 +172,7 @@ internal partial class StdioBridge : c2jconv
 		pc_newstream = new java.lang.Class[0];
 		try
 		{
-			mc_newstream = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_newstream", pc_newstream);
+			fn_newstream = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_newstream", pc_newstream);
 		}
 		catch (System.Exception ex)
 		{
@@ -206,26 +208,26 @@ internal partial class StdioBridge : c2jconv
 		// ccvt_hex leaves ccvt_hex_32 through c_output unassigned.
 		try
 		{
-			mcout_str = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cout_str", pcout_str);
-			mcout_pad = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cout_pad", pcout_pad);
-			mccvt_str = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_str", pccvt_str);
-			mccvt_number = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_number", pccvt_number);
-			mccvt_integer = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_integer", pccvt_integer);
-			mccvt_hex = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_hex", pccvt_hex);
-			mccvt_hex_32 = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_hex_32", pccvt_hex_32);
-			mccvt_hex_64 = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_hex_64", pccvt_hex_64);
-			mccvt_oct = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_oct", pccvt_oct);
-			mccvt_oct_32 = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_oct_32", pccvt_oct_32);
-			mccvt_oct_64 = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_oct_64", pccvt_oct_64);
-			mccvt_dec_32 = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_dec_32", pccvt_dec_32);
-			mccvt_dec_64 = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_dec_64", pccvt_dec_64);
-			mccvt_fixed_digits = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_fixed_digits", pccvt_fixed_digits);
-			mccvt_exp_digits = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_exp_digits", pccvt_exp_digits);
-			mccvt_fixed = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_fixed", pccvt_fixed);
-			mccvt_exp = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_exp", pccvt_exp);
-			mccvt_auto = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_auto", pccvt_auto);
-			mccvt_float = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_float", pccvt_float);
-			mc_output = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_output", pc_output);
+			fnout_str = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cout_str", pcout_str);
+			fnout_pad = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cout_pad", pcout_pad);
+			fncvt_str = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_str", pccvt_str);
+			fncvt_number = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_number", pccvt_number);
+			fncvt_integer = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_integer", pccvt_integer);
+			fncvt_hex = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_hex", pccvt_hex);
+			fncvt_hex_32 = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_hex_32", pccvt_hex_32);
+			fncvt_hex_64 = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_hex_64", pccvt_hex_64);
+			fncvt_oct = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_oct", pccvt_oct);
+			fncvt_oct_32 = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_oct_32", pccvt_oct_32);
+			fncvt_oct_64 = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_oct_64", pccvt_oct_64);
+			fncvt_dec_32 = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_dec_32", pccvt_dec_32);
+			fncvt_dec_64 = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_dec_64", pccvt_dec_64);
+			fncvt_fixed_digits = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_fixed_digits", pccvt_fixed_digits);
+			fncvt_exp_digits = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_exp_digits", pccvt_exp_digits);
+			fncvt_fixed = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_fixed", pccvt_fixed);
+			fncvt_exp = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_exp", pccvt_exp);
+			fncvt_auto = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_auto", pccvt_auto);
+			fncvt_float = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ccvt_float", pccvt_float);
+			fn_output = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_output", pc_output);
 		}
 		catch (System.Exception ex)
 		{
@@ -242,7 +244,7 @@ internal partial class StdioBridge : c2jconv
 		pc_rmtmp = new java.lang.Class[0];
 		try
 		{
-			mc_rmtmp = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_rmtmp", pc_rmtmp);
+			fn_rmtmp = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_rmtmp", pc_rmtmp);
 		}
 		catch (System.Exception ex)
 		{
@@ -251,7 +253,7 @@ internal partial class StdioBridge : c2jconv
 		pc_seek_hdr = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mc_seek_hdr = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_seek_hdr", pc_seek_hdr);
+			fn_seek_hdr = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_seek_hdr", pc_seek_hdr);
 		}
 		catch (System.Exception ex)
 		{
@@ -266,8 +268,8 @@ internal partial class StdioBridge : c2jconv
 		// If c_isdir is not found, the c_tempnam lookup is skipped too.
 		try
 		{
-			mc_isdir = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_isdir", pc_isdir);
-			mc_tempnam = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_tempnam", pc_tempnam);
+			fn_isdir = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_isdir", pc_isdir);
+			fn_tempnam = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_tempnam", pc_tempnam);
 		}
 		catch (System.Exception ex)
 		{
@@ -282,8 +284,8 @@ internal partial class StdioBridge : c2jconv
 		// If c_tmpbuf1 is not found, the c_endbuf1 lookup is skipped too.
 		try
 		{
-			mc_tmpbuf1 = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_tmpbuf1", pc_tmpbuf1);
-			mc_endbuf1 = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_endbuf1", pc_endbuf1);
+			fn_tmpbuf1 = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_tmpbuf1", pc_tmpbuf1);
+			fn_endbuf1 = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_endbuf1", pc_endbuf1);
 		}
 		catch (System.Exception ex)
 		{
@@ -292,7 +294,7 @@ internal partial class StdioBridge : c2jconv
 		pc_tmpidxnam = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mc_tmpidxnam = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_tmpidxnam", pc_tmpidxnam);
+			fn_tmpidxnam = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_tmpidxnam", pc_tmpidxnam);
 		}
 		catch (System.Exception ex)
 		{
@@ -303,7 +305,7 @@ internal partial class StdioBridge : c2jconv
 		pc_vsopen = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_vsopen = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_vsopen", pc_vsopen);
+			fn_vsopen = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_vsopen", pc_vsopen);
 		}
 		catch (System.Exception ex)
 		{
@@ -315,7 +317,7 @@ internal partial class StdioBridge : c2jconv
 		pc__chsize = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc__chsize = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c__chsize", pc__chsize);
+			fn__chsize = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c__chsize", pc__chsize);
 		}
 		catch (System.Exception ex)
 		{
@@ -325,7 +327,7 @@ internal partial class StdioBridge : c2jconv
 		pcaccess = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcaccess = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "caccess", pcaccess);
+			fnaccess = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "caccess", pcaccess);
 		}
 		catch (System.Exception ex)
 		{
@@ -334,7 +336,7 @@ internal partial class StdioBridge : c2jconv
 		pcchmod = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcchmod = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cchmod", pcchmod);
+			fnchmod = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cchmod", pcchmod);
 		}
 		catch (System.Exception ex)
 		{
@@ -343,7 +345,7 @@ internal partial class StdioBridge : c2jconv
 		pc_chsize = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_chsize = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_chsize", pc_chsize);
+			fn_chsize = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_chsize", pc_chsize);
 		}
 		catch (System.Exception ex)
 		{
@@ -352,7 +354,7 @@ internal partial class StdioBridge : c2jconv
 		pcclose = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mcclose = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cclose", pcclose);
+			fnclose = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cclose", pcclose);
 		}
 		catch (System.Exception ex)
 		{
@@ -361,7 +363,7 @@ internal partial class StdioBridge : c2jconv
 		pc_creat = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_creat = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_creat", pc_creat);
+			fn_creat = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_creat", pc_creat);
 		}
 		catch (System.Exception ex)
 		{
@@ -370,7 +372,7 @@ internal partial class StdioBridge : c2jconv
 		pcclearerr = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mcclearerr = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cclearerr", pcclearerr);
+			fnclearerr = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cclearerr", pcclearerr);
 		}
 		catch (System.Exception ex)
 		{
@@ -379,7 +381,7 @@ internal partial class StdioBridge : c2jconv
 		pc_eof = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mc_eof = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_eof", pc_eof);
+			fn_eof = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_eof", pc_eof);
 		}
 		catch (System.Exception ex)
 		{
@@ -388,7 +390,7 @@ internal partial class StdioBridge : c2jconv
 		pcfclose = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mcfclose = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfclose", pcfclose);
+			fnfclose = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfclose", pcfclose);
 		}
 		catch (System.Exception ex)
 		{
@@ -398,7 +400,7 @@ internal partial class StdioBridge : c2jconv
 		pc_fcloseall = new java.lang.Class[0];
 		try
 		{
-			mc_fcloseall = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fcloseall", pc_fcloseall);
+			fn_fcloseall = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fcloseall", pc_fcloseall);
 		}
 		catch (System.Exception ex)
 		{
@@ -407,7 +409,7 @@ internal partial class StdioBridge : c2jconv
 		pc_fdopen = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_fdopen = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fdopen", pc_fdopen);
+			fn_fdopen = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fdopen", pc_fdopen);
 		}
 		catch (System.Exception ex)
 		{
@@ -416,7 +418,7 @@ internal partial class StdioBridge : c2jconv
 		pcfgetc = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mcfgetc = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfgetc", pcfgetc);
+			fnfgetc = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfgetc", pcfgetc);
 		}
 		catch (System.Exception ex)
 		{
@@ -425,7 +427,7 @@ internal partial class StdioBridge : c2jconv
 		pc_fgetchar = new java.lang.Class[0];
 		try
 		{
-			mc_fgetchar = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fgetchar", pc_fgetchar);
+			fn_fgetchar = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fgetchar", pc_fgetchar);
 		}
 		catch (System.Exception ex)
 		{
@@ -434,7 +436,7 @@ internal partial class StdioBridge : c2jconv
 		pcfgetpos = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcfgetpos = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfgetpos", pcfgetpos);
+			fnfgetpos = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfgetpos", pcfgetpos);
 		}
 		catch (System.Exception ex)
 		{
@@ -443,7 +445,7 @@ internal partial class StdioBridge : c2jconv
 		pcfgets = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcfgets = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfgets", pcfgets);
+			fnfgets = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfgets", pcfgets);
 		}
 		catch (System.Exception ex)
 		{
@@ -452,7 +454,7 @@ internal partial class StdioBridge : c2jconv
 		pc_filelength = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mc_filelength = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_filelength", pc_filelength);
+			fn_filelength = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_filelength", pc_filelength);
 		}
 		catch (System.Exception ex)
 		{
@@ -461,7 +463,7 @@ internal partial class StdioBridge : c2jconv
 		pcflock = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcflock = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cflock", pcflock);
+			fnflock = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cflock", pcflock);
 		}
 		catch (System.Exception ex)
 		{
@@ -470,7 +472,7 @@ internal partial class StdioBridge : c2jconv
 		pcfopen = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcfopen = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfopen", pcfopen);
+			fnfopen = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfopen", pcfopen);
 		}
 		catch (System.Exception ex)
 		{
@@ -479,7 +481,7 @@ internal partial class StdioBridge : c2jconv
 		pcfprintf = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcfprintf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfprintf", pcfprintf);
+			fnfprintf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfprintf", pcfprintf);
 		}
 		catch (System.Exception ex)
 		{
@@ -488,7 +490,7 @@ internal partial class StdioBridge : c2jconv
 		pcfputc = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcfputc = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfputc", pcfputc);
+			fnfputc = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfputc", pcfputc);
 		}
 		catch (System.Exception ex)
 		{
@@ -497,7 +499,7 @@ internal partial class StdioBridge : c2jconv
 		pc_fputchar = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mc_fputchar = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fputchar", pc_fputchar);
+			fn_fputchar = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fputchar", pc_fputchar);
 		}
 		catch (System.Exception ex)
 		{
@@ -506,7 +508,7 @@ internal partial class StdioBridge : c2jconv
 		pcfputs = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcfputs = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfputs", pcfputs);
+			fnfputs = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfputs", pcfputs);
 		}
 		catch (System.Exception ex)
 		{
@@ -515,7 +517,7 @@ internal partial class StdioBridge : c2jconv
 		pcfread = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcfread = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfread", pcfread);
+			fnfread = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfread", pcfread);
 		}
 		catch (System.Exception ex)
 		{
@@ -524,7 +526,7 @@ internal partial class StdioBridge : c2jconv
 		pcfreopen = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcfreopen = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfreopen", pcfreopen);
+			fnfreopen = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfreopen", pcfreopen);
 		}
 		catch (System.Exception ex)
 		{
@@ -533,7 +535,7 @@ internal partial class StdioBridge : c2jconv
 		pcfscanf = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcfscanf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfscanf", pcfscanf);
+			fnfscanf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfscanf", pcfscanf);
 		}
 		catch (System.Exception ex)
 		{
@@ -542,7 +544,7 @@ internal partial class StdioBridge : c2jconv
 		pcfseek = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcfseek = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfseek", pcfseek);
+			fnfseek = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfseek", pcfseek);
 		}
 		catch (System.Exception ex)
 		{
@@ -551,7 +553,7 @@ internal partial class StdioBridge : c2jconv
 		pcfsetpos = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcfsetpos = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfsetpos", pcfsetpos);
+			fnfsetpos = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfsetpos", pcfsetpos);
 		}
 		catch (System.Exception ex)
 		{
@@ -560,7 +562,7 @@ internal partial class StdioBridge : c2jconv
 		pcfstat = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcfstat = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfstat", pcfstat);
+			fnfstat = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfstat", pcfstat);
 		}
 		catch (System.Exception ex)
 		{
@@ -569,7 +571,7 @@ internal partial class StdioBridge : c2jconv
 		pc_fsync = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mc_fsync = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fsync", pc_fsync);
+			fn_fsync = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fsync", pc_fsync);
 		}
 		catch (System.Exception ex)
 		{
@@ -578,7 +580,7 @@ internal partial class StdioBridge : c2jconv
 		pcftell = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mcftell = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cftell", pcftell);
+			fnftell = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cftell", pcftell);
 		}
 		catch (System.Exception ex)
 		{
@@ -587,7 +589,7 @@ internal partial class StdioBridge : c2jconv
 		pc_ftruncate = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_ftruncate = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_ftruncate", pc_ftruncate);
+			fn_ftruncate = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_ftruncate", pc_ftruncate);
 		}
 		catch (System.Exception ex)
 		{
@@ -596,7 +598,7 @@ internal partial class StdioBridge : c2jconv
 		pcfwrite = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcfwrite = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfwrite", pcfwrite);
+			fnfwrite = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfwrite", pcfwrite);
 		}
 		catch (System.Exception ex)
 		{
@@ -605,7 +607,7 @@ internal partial class StdioBridge : c2jconv
 		pcgets = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mcgets = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cgets", pcgets);
+			fngets = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cgets", pcgets);
 		}
 		catch (System.Exception ex)
 		{
@@ -614,7 +616,7 @@ internal partial class StdioBridge : c2jconv
 		pc_getw = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mc_getw = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_getw", pc_getw);
+			fn_getw = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_getw", pc_getw);
 		}
 		catch (System.Exception ex)
 		{
@@ -623,7 +625,7 @@ internal partial class StdioBridge : c2jconv
 		pc_ioctl = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_ioctl = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_ioctl", pc_ioctl);
+			fn_ioctl = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_ioctl", pc_ioctl);
 		}
 		catch (System.Exception ex)
 		{
@@ -632,7 +634,7 @@ internal partial class StdioBridge : c2jconv
 		pcisatty = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mcisatty = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cisatty", pcisatty);
+			fnisatty = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cisatty", pcisatty);
 		}
 		catch (System.Exception ex)
 		{
@@ -641,7 +643,7 @@ internal partial class StdioBridge : c2jconv
 		pclseek = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mclseek = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "clseek", pclseek);
+			fnlseek = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "clseek", pclseek);
 		}
 		catch (System.Exception ex)
 		{
@@ -650,7 +652,7 @@ internal partial class StdioBridge : c2jconv
 		pc_mkstemp = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mc_mkstemp = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_mkstemp", pc_mkstemp);
+			fn_mkstemp = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_mkstemp", pc_mkstemp);
 		}
 		catch (System.Exception ex)
 		{
@@ -659,7 +661,7 @@ internal partial class StdioBridge : c2jconv
 		pcmktemp = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mcmktemp = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cmktemp", pcmktemp);
+			fnmktemp = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cmktemp", pcmktemp);
 		}
 		catch (System.Exception ex)
 		{
@@ -668,7 +670,7 @@ internal partial class StdioBridge : c2jconv
 		pcopen = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcopen = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "copen", pcopen);
+			fnopen = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "copen", pcopen);
 		}
 		catch (System.Exception ex)
 		{
@@ -677,7 +679,7 @@ internal partial class StdioBridge : c2jconv
 		pcprintf = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcprintf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cprintf", pcprintf);
+			fnprintf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cprintf", pcprintf);
 		}
 		catch (System.Exception ex)
 		{
@@ -686,7 +688,7 @@ internal partial class StdioBridge : c2jconv
 		pcputs = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mcputs = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cputs", pcputs);
+			fnputs = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cputs", pcputs);
 		}
 		catch (System.Exception ex)
 		{
@@ -695,7 +697,7 @@ internal partial class StdioBridge : c2jconv
 		pc_putw = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_putw = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_putw", pc_putw);
+			fn_putw = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_putw", pc_putw);
 		}
 		catch (System.Exception ex)
 		{
@@ -706,8 +708,8 @@ internal partial class StdioBridge : c2jconv
 		// If cread_lookahead is not found, the cread lookup is skipped too.
 		try
 		{
-			mcread_lookahead = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cread_lookahead", pcread_lookahead);
-			mcread = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cread", pcread);
+			fnread_lookahead = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cread_lookahead", pcread_lookahead);
+			fnread = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cread", pcread);
 		}
 		catch (System.Exception ex)
 		{
@@ -716,7 +718,7 @@ internal partial class StdioBridge : c2jconv
 		pc_readv = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_readv = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_readv", pc_readv);
+			fn_readv = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_readv", pc_readv);
 		}
 		catch (System.Exception ex)
 		{
@@ -725,7 +727,7 @@ internal partial class StdioBridge : c2jconv
 		pcremove = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mcremove = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cremove", pcremove);
+			fnremove = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cremove", pcremove);
 		}
 		catch (System.Exception ex)
 		{
@@ -734,7 +736,7 @@ internal partial class StdioBridge : c2jconv
 		pcrename = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcrename = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "crename", pcrename);
+			fnrename = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "crename", pcrename);
 		}
 		catch (System.Exception ex)
 		{
@@ -743,7 +745,7 @@ internal partial class StdioBridge : c2jconv
 		pcrewind = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mcrewind = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "crewind", pcrewind);
+			fnrewind = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "crewind", pcrewind);
 		}
 		catch (System.Exception ex)
 		{
@@ -752,7 +754,7 @@ internal partial class StdioBridge : c2jconv
 		pcscanf = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcscanf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cscanf", pcscanf);
+			fnscanf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cscanf", pcscanf);
 		}
 		catch (System.Exception ex)
 		{
@@ -761,7 +763,7 @@ internal partial class StdioBridge : c2jconv
 		pcsetbuf = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcsetbuf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "csetbuf", pcsetbuf);
+			fnsetbuf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "csetbuf", pcsetbuf);
 		}
 		catch (System.Exception ex)
 		{
@@ -770,7 +772,7 @@ internal partial class StdioBridge : c2jconv
 		pc_setbuffer = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_setbuffer = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_setbuffer", pc_setbuffer);
+			fn_setbuffer = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_setbuffer", pc_setbuffer);
 		}
 		catch (System.Exception ex)
 		{
@@ -779,7 +781,7 @@ internal partial class StdioBridge : c2jconv
 		pc_setmode = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_setmode = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_setmode", pc_setmode);
+			fn_setmode = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_setmode", pc_setmode);
 		}
 		catch (System.Exception ex)
 		{
@@ -788,7 +790,7 @@ internal partial class StdioBridge : c2jconv
 		pcsetvbuf = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcsetvbuf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "csetvbuf", pcsetvbuf);
+			fnsetvbuf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "csetvbuf", pcsetvbuf);
 		}
 		catch (System.Exception ex)
 		{
@@ -797,7 +799,7 @@ internal partial class StdioBridge : c2jconv
 		pc_snprintf = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_snprintf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_snprintf", pc_snprintf);
+			fn_snprintf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_snprintf", pc_snprintf);
 		}
 		catch (System.Exception ex)
 		{
@@ -806,7 +808,7 @@ internal partial class StdioBridge : c2jconv
 		pc_sopen = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_sopen = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_sopen", pc_sopen);
+			fn_sopen = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_sopen", pc_sopen);
 		}
 		catch (System.Exception ex)
 		{
@@ -815,7 +817,7 @@ internal partial class StdioBridge : c2jconv
 		pcsprintf = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcsprintf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "csprintf", pcsprintf);
+			fnsprintf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "csprintf", pcsprintf);
 		}
 		catch (System.Exception ex)
 		{
@@ -824,7 +826,7 @@ internal partial class StdioBridge : c2jconv
 		pcsscanf = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcsscanf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "csscanf", pcsscanf);
+			fnsscanf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "csscanf", pcsscanf);
 		}
 		catch (System.Exception ex)
 		{
@@ -833,7 +835,7 @@ internal partial class StdioBridge : c2jconv
 		pcstat = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcstat = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cstat", pcstat);
+			fnstat = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cstat", pcstat);
 		}
 		catch (System.Exception ex)
 		{
@@ -846,7 +848,7 @@ internal partial class StdioBridge : c2jconv
 		pc_tell = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mc_tell = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_tell", pc_tell);
+			fn_tell = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_tell", pc_tell);
 		}
 		catch (System.Exception ex)
 		{
@@ -855,7 +857,7 @@ internal partial class StdioBridge : c2jconv
 		pctmpfile = new java.lang.Class[0];
 		try
 		{
-			mctmpfile = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ctmpfile", pctmpfile);
+			fntmpfile = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ctmpfile", pctmpfile);
 		}
 		catch (System.Exception ex)
 		{
@@ -867,7 +869,7 @@ internal partial class StdioBridge : c2jconv
 		pctmpnam = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mctmpnam = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ctmpnam", pctmpnam);
+			fntmpnam = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "ctmpnam", pctmpnam);
 		}
 		catch (System.Exception ex)
 		{
@@ -877,7 +879,7 @@ internal partial class StdioBridge : c2jconv
 		pc_truncate = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_truncate = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_truncate", pc_truncate);
+			fn_truncate = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_truncate", pc_truncate);
 		}
 		catch (System.Exception ex)
 		{
@@ -886,7 +888,7 @@ internal partial class StdioBridge : c2jconv
 		pc_umask = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mc_umask = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_umask", pc_umask);
+			fn_umask = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_umask", pc_umask);
 		}
 		catch (System.Exception ex)
 		{
@@ -895,7 +897,7 @@ internal partial class StdioBridge : c2jconv
 		pcungetc = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcungetc = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cungetc", pcungetc);
+			fnungetc = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cungetc", pcungetc);
 		}
 		catch (System.Exception ex)
 		{
@@ -904,7 +906,7 @@ internal partial class StdioBridge : c2jconv
 		pcunlink = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mcunlink = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cunlink", pcunlink);
+			fnunlink = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cunlink", pcunlink);
 		}
 		catch (System.Exception ex)
 		{
@@ -913,7 +915,7 @@ internal partial class StdioBridge : c2jconv
 		pcutime = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcutime = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cutime", pcutime);
+			fnutime = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cutime", pcutime);
 		}
 		catch (System.Exception ex)
 		{
@@ -922,7 +924,7 @@ internal partial class StdioBridge : c2jconv
 		pc_utimes = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_utimes = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_utimes", pc_utimes);
+			fn_utimes = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_utimes", pc_utimes);
 		}
 		catch (System.Exception ex)
 		{
@@ -931,7 +933,7 @@ internal partial class StdioBridge : c2jconv
 		pcvfprintf = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcvfprintf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cvfprintf", pcvfprintf);
+			fnvfprintf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cvfprintf", pcvfprintf);
 		}
 		catch (System.Exception ex)
 		{
@@ -940,7 +942,7 @@ internal partial class StdioBridge : c2jconv
 		pcvfscanf = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcvfscanf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cvfscanf", pcvfscanf);
+			fnvfscanf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cvfscanf", pcvfscanf);
 		}
 		catch (System.Exception ex)
 		{
@@ -949,7 +951,7 @@ internal partial class StdioBridge : c2jconv
 		pcvprintf = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcvprintf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cvprintf", pcvprintf);
+			fnvprintf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cvprintf", pcvprintf);
 		}
 		catch (System.Exception ex)
 		{
@@ -958,7 +960,7 @@ internal partial class StdioBridge : c2jconv
 		pcvscanf = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcvscanf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cvscanf", pcvscanf);
+			fnvscanf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cvscanf", pcvscanf);
 		}
 		catch (System.Exception ex)
 		{
@@ -967,7 +969,7 @@ internal partial class StdioBridge : c2jconv
 		pc_vsnprintf = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_vsnprintf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_vsnprintf", pc_vsnprintf);
+			fn_vsnprintf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_vsnprintf", pc_vsnprintf);
 		}
 		catch (System.Exception ex)
 		{
@@ -976,7 +978,7 @@ internal partial class StdioBridge : c2jconv
 		pcvsprintf = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcvsprintf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cvsprintf", pcvsprintf);
+			fnvsprintf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cvsprintf", pcvsprintf);
 		}
 		catch (System.Exception ex)
 		{
@@ -985,7 +987,7 @@ internal partial class StdioBridge : c2jconv
 		pcvsscanf = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcvsscanf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cvsscanf", pcvsscanf);
+			fnvsscanf = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cvsscanf", pcvsscanf);
 		}
 		catch (System.Exception ex)
 		{
@@ -999,9 +1001,9 @@ internal partial class StdioBridge : c2jconv
 		// unassigned.
 		try
 		{
-			mcwrite_text_blocking = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cwrite_text_blocking", pcwrite_text_blocking);
-			mcwrite_text_nonblocking = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cwrite_text_nonblocking", pcwrite_text_nonblocking);
-			mcwrite = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cwrite", pcwrite);
+			fnwrite_text_blocking = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cwrite_text_blocking", pcwrite_text_blocking);
+			fnwrite_text_nonblocking = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cwrite_text_nonblocking", pcwrite_text_nonblocking);
+			fnwrite = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cwrite", pcwrite);
 		}
 		catch (System.Exception ex)
 		{
@@ -1010,7 +1012,7 @@ internal partial class StdioBridge : c2jconv
 		pc_writev = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_writev = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_writev", pc_writev);
+			fn_writev = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_writev", pc_writev);
 		}
 		catch (System.Exception ex)
 		{
@@ -1019,7 +1021,7 @@ internal partial class StdioBridge : c2jconv
 		pc_flushall = new java.lang.Class[0];
 		try
 		{
-			mc_flushall = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_flushall", pc_flushall);
+			fn_flushall = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_flushall", pc_flushall);
 		}
 		catch (System.Exception ex)
 		{
@@ -1028,7 +1030,7 @@ internal partial class StdioBridge : c2jconv
 		pcfflush = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mcfflush = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfflush", pcfflush);
+			fnfflush = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cfflush", pcfflush);
 		}
 		catch (System.Exception ex)
 		{
@@ -1043,11 +1045,11 @@ internal partial class StdioBridge : c2jconv
 		// leaves cinit_files, cinit_streams and c_exit_streams unassigned.
 		try
 		{
-			mc_c2jexit = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_c2jexit", pc_c2jexit);
-			mc_c2jstartup = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_c2jstartup", pc_c2jstartup);
-			mcinit_files = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cinit_files", pcinit_files);
-			mcinit_streams = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cinit_streams", pcinit_streams);
-			mc_exit_streams = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_exit_streams", pc_exit_streams);
+			fn_c2jexit = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_c2jexit", pc_c2jexit);
+			fn_c2jstartup = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_c2jstartup", pc_c2jstartup);
+			fninit_files = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cinit_files", pcinit_files);
+			fninit_streams = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cinit_streams", pcinit_streams);
+			fn_exit_streams = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_exit_streams", pc_exit_streams);
 		}
 		catch (System.Exception ex)
 		{
@@ -1060,7 +1062,7 @@ internal partial class StdioBridge : c2jconv
 		pc_fngetdrive = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mc_fngetdrive = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fngetdrive", pc_fngetdrive);
+			fn_fngetdrive = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fngetdrive", pc_fngetdrive);
 		}
 		catch (System.Exception ex)
 		{
@@ -1069,7 +1071,7 @@ internal partial class StdioBridge : c2jconv
 		pc_getext = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mc_getext = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_getext", pc_getext);
+			fn_getext = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_getext", pc_getext);
 		}
 		catch (System.Exception ex)
 		{
@@ -1078,7 +1080,7 @@ internal partial class StdioBridge : c2jconv
 		pc_fullpath = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_fullpath = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fullpath", pc_fullpath);
+			fn_fullpath = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_fullpath", pc_fullpath);
 		}
 		catch (System.Exception ex)
 		{
@@ -1087,7 +1089,7 @@ internal partial class StdioBridge : c2jconv
 		pcsocket = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mcsocket = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "csocket", pcsocket);
+			fnsocket = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "csocket", pcsocket);
 		}
 		catch (System.Exception ex)
 		{
@@ -1096,7 +1098,7 @@ internal partial class StdioBridge : c2jconv
 		pcdup = new java.lang.Class[] { java.lang.Integer.TYPE };
 		try
 		{
-			mcdup = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cdup", pcdup);
+			fndup = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "cdup", pcdup);
 		}
 		catch (System.Exception ex)
 		{
@@ -1106,7 +1108,7 @@ internal partial class StdioBridge : c2jconv
 		pc_select = new java.lang.Class[] { java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE, java.lang.Integer.TYPE };
 		try
 		{
-			mc_select = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_select", pc_select);
+			fn_select = C2JRTBase.getMethod(java.lang.Class.forName(class_name), "c_select", pc_select);
 		}
 		catch (System.Exception ex)
 		{
@@ -1134,3 +1136,6 @@ internal partial class StdioBridge : c2jconv
 		return true;
 	}
 }
+
+// CRuntime reaches c2jio through this name.
+internal class StdioBridge : c2jio { }

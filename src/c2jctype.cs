@@ -41,6 +41,8 @@ internal class c2jctype : C2JRTBase {
 	public static int axx;
 	private static global::ikvm.@internal.CallerID callerId;
 
+	public static void axz() { }
+
 	/// <summary>
 	/// Builds the class table of 257 four-byte entries (1028 bytes) that the cis* routines read.
 	/// The entry for c sits at 4 + c*4, so offset 0 is the entry for c = -1 and offset 1024 is the

@@ -138,7 +138,7 @@ internal partial class c2jio : c2jconv
 		C2JRTBase.setMEMUBYTE(a + 37, 0);
 		// Bit 128 marks the record as open; c_fill and cungetc refuse streams without it.
 		C2JRTBase.setMEMINT(a + 20, C2JRTBase.getMEMINT(a + 20) | 128);
-		C2JRTBase.setMEMINT(a + 40, c2jio.ayf);
+		C2JRTBase.setMEMINT(a + 40, c2jio.fn_flushstream);
 		int num10 = a;
 		C2JRTBase.prevlevel();
 		return num10;

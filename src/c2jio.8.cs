@@ -370,7 +370,7 @@ internal partial class c2jio : c2jconv
         C2JRTBase.setMEMINT(stream + 8, 0);
         C2JRTBase.setMEMINT(stream + 12, 0);
         C2JRTBase.setMEMINT(flags, C2JRTBase.getMEMINT(flags) | 128);
-        C2JRTBase.setMEMINT(stream + 40, ayf);
+        C2JRTBase.setMEMINT(stream + 40, fn_flushstream);
         C2JRTBase.setMEMUBYTE(stream + 37, 0);
         C2JRTBase.prevlevel();
         return stream;

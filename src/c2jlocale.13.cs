@@ -14,7 +14,7 @@ using C2JApp;
 /// Declares no fields; its one method uses only the static memory helpers of C2JRTBase, so it is
 /// called without an instance.
 /// </summary>
-internal class c2jlocale : C2JApp.c2japp
+internal partial class c2jlocale : c2japp
 {
     /// <summary>
     /// The JIT is told never to inline this method, so each call runs it in its own frame instead

@@ -371,11 +371,15 @@ internal partial class c2jlocale : c2japp
         return e;
     }
 
+    private static ikvm.@internal.CallerID callerId;
+
+    public static void bed() { }
+
     static c2jlocale()
     {
         // Every string and structure below is allocated in the emulated memory, and the order
         // matters wherever an init helper reads other static fields.
-        c2japp.awk();
+        c2japp.EnsureClassInitialized();
         c2jlocale.class_name = "c2jlocale";
         c2jlocale.strcurlcfti2 = C2JRTBase.jtocstr("Jan");
         c2jlocale.strcurlcfti3 = C2JRTBase.jtocstr("Feb");

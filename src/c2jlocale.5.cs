@@ -8,7 +8,7 @@
 /// strings and pad each field up to its fixed start. The class declares no fields, so the returned
 /// block is the only state it produces.
 /// </summary>
-class c2jlocale : c2japp 
+partial class c2jlocale : c2japp 
 {
 
 	/// <summary>

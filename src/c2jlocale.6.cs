@@ -4,7 +4,7 @@
 /// puts at offsets 13, 15, 17 and 18, moved to offsets 0, 2, 4 and 5. Neither method reads shared
 /// state, so the call order does not matter.
 /// </summary>
-internal class c2jlocale : c2japp {
+internal partial class c2jlocale : c2japp {
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
   internal static int localesinit17(int size) {
     // The highest offset written is 30, so size must be at least 31, and the method does not check

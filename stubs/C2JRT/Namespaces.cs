@@ -1,0 +1,9 @@
+// Namespaces of the C2J runtime that the C runtime's files import (c2jio.2, c2jio.9, c2jlocale.4,
+// .9, .11, .13) but take no type from: one empty placeholder each, so the using directives resolve.
+namespace c2jrt { internal static class C2JNamespacePlaceholder { } }
+namespace c2jncompat { internal static class C2JNamespacePlaceholder { } }
+namespace Runtime { internal static class C2JNamespacePlaceholder { } }
+namespace c2j.cspreruntime.jlc { internal static class C2JNamespacePlaceholder { } }
+namespace c2j.cspreruntime.file2 { internal static class C2JNamespacePlaceholder { } }
+namespace C2JApp { internal static class C2JNamespacePlaceholder { } }
+namespace java.awt { internal static class C2JNamespacePlaceholder { } }
