@@ -420,10 +420,13 @@ internal partial class c2jio : c2jconv {
 				width += 1;
 			}
 			// With '0' as the pad char at a+8, the missing width becomes extra leading zeros,
-			// placed after the sign and prefix. For example, -42 in width 6 becomes -00042.
+			// placed after the sign. For example, -42 in width 6 becomes -00042. They follow an
+			// unsigned number's prefix ("0x00ff") but precede a signed one's, which is the "0." or
+			// "0" of a fixed-point number ("0000.500").
+			int lead = 0;
 			if (((((((int)(sbyte)C2JRTBase.getMEMBYTE(a + 8) & 255)) == 48) && ((((int)width < C2JRTBase.getMEMINT(a + 9))))) ? 1 : 0) != 0)
 			{
-				e += C2JRTBase.getMEMINT(a + 9) - width;
+				if (g != 0) lead = C2JRTBase.getMEMINT(a + 9) - width; else e += C2JRTBase.getMEMINT(a + 9) - width;
 				width = (int)C2JRTBase.getMEMINT(a + 9);
 			}
 			// Space padding goes before the sign only when the left-justify flag at a+4 is clear.
@@ -459,7 +462,7 @@ internal partial class c2jio : c2jconv {
 				}
 				C2JRTBase.pincMEMINT(a + 21, 1);
 			}
-			if ((((cout_str((int)a, (int)b, (int)prefixLen)) != 0) ? 1 : 0) != 0)
+			if (cout_pad(a, 48, lead) != 0 || (((cout_str((int)a, (int)b, (int)prefixLen)) != 0) ? 1 : 0) != 0)
 			{
 				return 0 - 1;
 			}

@@ -237,7 +237,7 @@ internal partial class c2jio : c2jconv
     }
 
     public static int cfgetc(int fp) { C2JRTBase.nextlevel(); int retv;
-        retv = C2JRTBase.pincMEMINT(fp +  8, -1) < 0 ? c_fill(fp) : (char)(sbyte)C2JRTBase.getMEMBYTE(C2JRTBase.sincMEMINT(fp +  0,1));
+        retv = C2JRTBase.pincMEMINT(fp +  8, -1) < 0 ? c_fill(fp) : (char)C2JRTBase.getMEMBYTE(C2JRTBase.sincMEMINT(fp +  0,1));
         C2JRTBase.prevlevel();
         return retv; 
     }
@@ -341,7 +341,7 @@ internal partial class c2jio : c2jconv
     }
 
     public static int cfputc(int cc, int fp) { C2JRTBase.nextlevel(); int retv;
-        retv = (C2JRTBase.pincMEMINT(fp +  12, -1) < 0 || (cc == 10 && (C2JRTBase.getMEMINT(fp +  20) & 32) != 0)) ? c_flush(cc,fp) : (char)(sbyte)C2JRTBase.setMEMBYTE(C2JRTBase.sincMEMINT(fp +  0,1),(byte)(sbyte) cc); 
+        retv = (C2JRTBase.pincMEMINT(fp +  12, -1) < 0 || (cc == 10 && (C2JRTBase.getMEMINT(fp +  20) & 32) != 0)) ? c_flush(cc,fp) : (char)C2JRTBase.setMEMBYTE(C2JRTBase.sincMEMINT(fp +  0,1),(byte)(sbyte) cc); 
         C2JRTBase.prevlevel();
         return retv; 
     }
