@@ -13,6 +13,7 @@ internal partial class c2jio : c2jconv
 	/// </summary>
 	static c2jio()
 	{
+		c2jconv.axf();
 		// This must be set first, because every lookup below resolves the class through this name.
 		// Renaming the class means changing this string.
 		class_name = "StdioBridge";
