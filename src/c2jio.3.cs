@@ -160,8 +160,8 @@ internal partial class c2jio : c2jconv {
       setMEMINT(pstate, 0);
       setMEMINT(pstate, 0);
       while (true) {
-        // The format byte is sign-extended, so bytes above 127 give negative values here.
-        int p_c = (char)(sbyte)getMEMBYTE(getMEMINT(p_f)) ;
+        // The format byte is read as 0..255, the range of the input bytes it is compared with.
+        int p_c = (char)getMEMBYTE(getMEMINT(p_f)) ;
         if ((p_c != 0 ? 1 : 0) == 0) {
           break;
         }
@@ -170,7 +170,7 @@ internal partial class c2jio : c2jconv {
         if (((getMEMINT((c_ctype+4+p_c*4))) & 32)!=0) {
           while (true) {
             pincMEMINT(p_f,+1);
-            p_c = (char)(sbyte)getMEMBYTE(getMEMINT(p_f)) ;
+            p_c = (char)getMEMBYTE(getMEMINT(p_f)) ;
             if (((getMEMINT((c_ctype+4+p_c*4))) & 32)==0) break;
           }
           int cc;
@@ -198,7 +198,7 @@ internal partial class c2jio : c2jconv {
               // End of input before any conversion returns -1; after one, the count so far is
               // returned.
               int TM2 = getMEMINT(p_s+12); prevlevel(); return (TM2!=0 ? 0 : 1)==0 ? TM2 : -1; }
-            if (cc != (char)(sbyte)getMEMBYTE(getMEMINT(p_f)) ) {
+            if (cc != (char)getMEMBYTE(getMEMINT(p_f)) ) {
               cpush_back(p_s, cc);
               int TM3 = getMEMINT(p_s+12); prevlevel(); return TM3; }
             pincMEMINT(p_f ,+1);
@@ -232,7 +232,7 @@ internal partial class c2jio : c2jconv {
         if (((sbyte)getMEMBYTE(getMEMINT(p_f))=='h' | (sbyte)getMEMBYTE(getMEMINT(p_f))=='l') | (sbyte)getMEMBYTE(getMEMINT(p_f))=='L') {
           _ = (sbyte)setMEMBYTE(p_s+28, (byte)(sbyte)getMEMBYTE(sincMEMINT(p_f, +1)));
         }
-        p_c = (char)(sbyte)getMEMBYTE(getMEMINT(p_f));
+        p_c = (char)getMEMBYTE(getMEMINT(p_f));
         switch (p_c) {
           case 'c':
             if (f0!=0 ) {
