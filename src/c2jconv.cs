@@ -909,14 +909,14 @@ public static int c_lltoa(int value, int buf, int radix)
 		return result;
 	}
 	long magnitude;
-	// The '-' sign appears only for radix 10; other radixes print the value as a plain magnitude.
+	// The '-' sign appears only for radix 10; other radixes print the value's 32 bits unsigned.
 	if (radix == 10 && value < 0)
 	{
 		C2JRTBase.setMEMBYTE(dst++, 45);
 		magnitude = -value;
 	}
 	else
-		magnitude = value;
+		magnitude = value & 0xFFFFFFFFL;
 	int count = 0;
 	do
 	{
@@ -955,7 +955,7 @@ public static int c_ltoa(int value, int buf, int radix)
 		magnitude = -value;
 	}
 	else
-		magnitude = value;
+		magnitude = value & 0xFFFFFFFFL;
 	int count = 0;
 	do
 	{

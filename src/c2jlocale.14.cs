@@ -39,8 +39,8 @@ internal partial class c2jlocale : c2japp
         }
         C2JRTBase.setMEMBYTE(b + (13), 46);
         C2JRTBase.setMEMBYTE(b + (15), 44);
-        C2JRTBase.setMEMBYTE(b + (17), 92);
-        C2JRTBase.setMEMBYTE(b + (18), 51);
+        C2JRTBase.setMEMBYTE(b + (17), 3);
+        C2JRTBase.setMEMBYTE(b + (18), 0);
         for (c = 0; c <= 1; c++)
         {
             C2JRTBase.setMEMBYTE(b + (152 + c * 8) / 8, 0);
@@ -65,8 +65,8 @@ internal partial class c2jlocale : c2japp
         int b = C2JRTBase.calloca(a);
         C2JRTBase.setMEMBYTE(b + (0), 46);
         C2JRTBase.setMEMBYTE(b + (2), 44);
-        C2JRTBase.setMEMBYTE(b + (4), 92);
-        C2JRTBase.setMEMBYTE(b + (5), 51);
+        C2JRTBase.setMEMBYTE(b + (4), 3);
+        C2JRTBase.setMEMBYTE(b + (5), 0);
         return b;
     }
 

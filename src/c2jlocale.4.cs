@@ -50,8 +50,8 @@ internal partial class c2jlocale
 		}
 		b = (sbyte)C2JRTBase.setMEMBYTE(num + 13, (byte)44);
 		b = (sbyte)C2JRTBase.setMEMBYTE(num + 15, (byte)46);
-		b = (sbyte)C2JRTBase.setMEMBYTE(num + 17, (byte)92);
-		b = (sbyte)C2JRTBase.setMEMBYTE(num + 18, (byte)51);
+		b = (sbyte)C2JRTBase.setMEMBYTE(num + 17, (byte)3);
+		b = (sbyte)C2JRTBase.setMEMBYTE(num + 18, (byte)0);
 		num2 = 0;
 		while (true)
 		{
@@ -86,8 +86,8 @@ internal partial class c2jlocale
 		// them.
 		sbyte b = (sbyte)C2JRTBase.setMEMBYTE(num + 0, (byte)44);
 		b = (sbyte)C2JRTBase.setMEMBYTE(num + 2, (byte)32);
-		b = (sbyte)C2JRTBase.setMEMBYTE(num + 4, (byte)92);
-		b = (sbyte)C2JRTBase.setMEMBYTE(num + 5, (byte)51);
+		b = (sbyte)C2JRTBase.setMEMBYTE(num + 4, (byte)3);
+		b = (sbyte)C2JRTBase.setMEMBYTE(num + 5, (byte)0);
 		return num;
 	}
 

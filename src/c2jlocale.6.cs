@@ -30,8 +30,8 @@ internal partial class c2jlocale : c2japp {
     // Bytes 14, 16, 22, 26 and 28 are never written and keep what calloca left there.
     global::C2JRTBase.setMEMBYTE(block + 13, /*i2b*/((sbyte)(sbyte)(0 + 44)));
     global::C2JRTBase.setMEMBYTE(block + 15, /*i2b*/((sbyte)(sbyte)(0 + 46)));
-    global::C2JRTBase.setMEMBYTE(block + 17, /*i2b*/((sbyte)(sbyte)(0 + 92)));
-    global::C2JRTBase.setMEMBYTE(block + 18, /*i2b*/((sbyte)(sbyte)(0 + 51)));
+    global::C2JRTBase.setMEMBYTE(block + 17, /*i2b*/((sbyte)(sbyte)(0 + 3)));
+    global::C2JRTBase.setMEMBYTE(block + 18, /*i2b*/((sbyte)(sbyte)(0 + 0)));
     index = 0;
     for(; index <= 1; index++) {
       // 152/8 = 19 and 160/8 = 20 are zeroed.
@@ -53,8 +53,8 @@ internal partial class c2jlocale : c2japp {
     int block = (global::C2JRTBase.calloca(size));
     global::C2JRTBase.setMEMBYTE(block + 0, /*i2b*/((sbyte)(sbyte)(0 + 44)));
     global::C2JRTBase.setMEMBYTE(block + 2, /*i2b*/((sbyte)(sbyte)(0 + 46)));
-    global::C2JRTBase.setMEMBYTE(block + 4, /*i2b*/((sbyte)(sbyte)(0 + 92)));
-    global::C2JRTBase.setMEMBYTE(block + 5, /*i2b*/((sbyte)(sbyte)(0 + 51)));
+    global::C2JRTBase.setMEMBYTE(block + 4, /*i2b*/((sbyte)(sbyte)(0 + 3)));
+    global::C2JRTBase.setMEMBYTE(block + 5, /*i2b*/((sbyte)(sbyte)(0 + 0)));
     return (block);
   }
 }

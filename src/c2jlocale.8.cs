@@ -21,8 +21,8 @@ internal partial class c2jlocale : c2japp
     for (int k = 0; k <= 1; k++)
       C2JRTBase.setMEMBYTE(i + (104 + k * 8) / 8, 0);
     C2JRTBase.setMEMBYTE(i + 15, 46);
-    C2JRTBase.setMEMBYTE(i + 17, 92);
-    C2JRTBase.setMEMBYTE(i + 18, 51);
+    C2JRTBase.setMEMBYTE(i + 17, 3);
+    C2JRTBase.setMEMBYTE(i + 18, 0);
     // Here l = 0 and 1 zero bytes 19 and 20 (152/8, 160/8).
     for (int l = 0; l <= 1; l++)
       C2JRTBase.setMEMBYTE(i + (152 + l * 8) / 8, 0);

@@ -53,10 +53,8 @@ internal class c2jmbyte : c2jlocale
 	public static int c_mbtowc(int wc, int mb, int sz, int state)
 	{
 		C2JRTBase.nextlevel();
-		// The byte is read signed and widened through ushort, so bytes 0x80..0xFF become
-		// 0xFF80..0xFFFF; later code masks with 0xFF, while the UTF-8 "c <= 127" test still sees
-		// only ASCII as small.
-		int c = (ushort)(sbyte)C2JRTBase.getMEMBYTE(mb);
+		// The byte is read unsigned, 0..255, so the lead-byte range test of mode 1 sees 0x80..0xFF.
+		int c = C2JRTBase.getMEMUBYTE(mb);
 		int result;
 		if ((c == 0 ? 1 : 0) != 0)
 		{

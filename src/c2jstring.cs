@@ -608,10 +608,8 @@ internal class c2jstring : c2jctype
             int i = c;
             int j = b;
             b++;
-            // The byte is widened through ushort, and the table write uses the low byte of that
-            // value. Bytes 0x80..0xFF then mark table entries 128..255 rather than negative
-            // offsets.
-            sbyte _ = (sbyte)C2JRTBase.setMEMBYTE(i + (int)(ushort)(sbyte)C2JRTBase.getMEMBYTE(j) * 1, (byte)1);
+            // The byte is read unsigned, so bytes 0x80..0xFF mark table entries 128..255.
+            sbyte _ = (sbyte)C2JRTBase.setMEMBYTE(i + (int)C2JRTBase.getMEMUBYTE(j) * 1, (byte)1);
         }
         sbyte _2 = (sbyte)C2JRTBase.setMEMBYTE(c + 0, (byte)0);
         // Skips leading delimiters. Entry 0 was cleared just before, so the terminator ends the
@@ -698,11 +696,11 @@ internal class c2jstring : c2jctype
             int f = c;
             int g = b;
             b++;
-            sbyte _ = (sbyte)C2JRTBase.setMEMBYTE(f + (int)(ushort)(sbyte)C2JRTBase.getMEMBYTE(g) * 1, (byte)1);
+            sbyte _ = (sbyte)C2JRTBase.setMEMBYTE(f + (int)C2JRTBase.getMEMUBYTE(g) * 1, (byte)1);
         }
         sbyte _2 = (sbyte)C2JRTBase.setMEMBYTE(c + 0, (byte)0);
         int d = 0;
-        for ( ; (sbyte)C2JRTBase.getMEMBYTE(c + (int)(ushort)(sbyte)C2JRTBase.getMEMBYTE(a + d * 1) * 1) != 0; d++)
+        for ( ; (sbyte)C2JRTBase.getMEMBYTE(c + (int)C2JRTBase.getMEMUBYTE(a + d * 1) * 1) != 0; d++)
         {
         }
         // The result is the length of the leading run made only of accept bytes; "aab!" with set
@@ -726,11 +724,11 @@ internal class c2jstring : c2jctype
             int f = c;
             int g = b;
             b++;
-            sbyte _ = (sbyte)C2JRTBase.setMEMBYTE(f + (int)(ushort)(sbyte)C2JRTBase.getMEMBYTE(g) * 1, (byte)0);
+            sbyte _ = (sbyte)C2JRTBase.setMEMBYTE(f + (int)C2JRTBase.getMEMUBYTE(g) * 1, (byte)0);
         }
         sbyte _2 = (sbyte)C2JRTBase.setMEMBYTE(c + 0, (byte)0);
         int d = 0;
-        for ( ; (sbyte)C2JRTBase.getMEMBYTE(c + (int)(ushort)(sbyte)C2JRTBase.getMEMBYTE(a + d * 1) * 1) != 0; d++)
+        for ( ; (sbyte)C2JRTBase.getMEMBYTE(c + (int)C2JRTBase.getMEMUBYTE(a + d * 1) * 1) != 0; d++)
         {
         }
         int e = d;
@@ -809,10 +807,10 @@ internal class c2jstring : c2jctype
             int e = c;
             int f = b;
             b++;
-            sbyte _ = (sbyte)C2JRTBase.setMEMBYTE(e + (int)(ushort)(sbyte)C2JRTBase.getMEMBYTE(f) * 1, (byte)0);
+            sbyte _ = (sbyte)C2JRTBase.setMEMBYTE(e + (int)C2JRTBase.getMEMUBYTE(f) * 1, (byte)0);
         }
         sbyte _2 = (sbyte)C2JRTBase.setMEMBYTE(c + 0, (byte)0);
-        for ( ; (sbyte)C2JRTBase.getMEMBYTE(c + (int)(ushort)(sbyte)C2JRTBase.getMEMBYTE(a) * 1) != 0; a++)
+        for ( ; (sbyte)C2JRTBase.getMEMBYTE(c + (int)C2JRTBase.getMEMUBYTE(a) * 1) != 0; a++)
         {
         }
         // Stopping on the terminator means no set byte was found, and 0 is returned; otherwise the
