@@ -135,6 +135,9 @@ namespace DorvoVia.Tests
             Assert.Equal("three", Read(c2japp.cgetenv(Str("C2J_TEST"))));
             Assert.Equal("two", Read(c2japp.cgetenv(Str("C2J_OTHER"))));
             Assert.Equal(0, c2japp.cgetenv(Str("C2J_TES")));
+            C2JRTBase.setMEMINT(C2JRTBase.cerrno, 0);
+            Assert.Equal(-1, c2japp.cputenv(0));
+            Assert.Equal(22, C2JRTBase.getMEMINT(C2JRTBase.cerrno));
         }
 
         [Fact]
