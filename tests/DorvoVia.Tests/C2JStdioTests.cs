@@ -97,6 +97,33 @@ namespace DorvoVia.Tests
         }
 
         [Fact]
+        public void StdioReportsErrors()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "c2jstdio-" + Path.GetRandomFileName());
+            try
+            {
+                c2jio.c_c2jstartup();
+                Assert.Equal(0, c2jio.cfopen(S(path), S("r")));
+                Assert.Equal(2, C2JRTBase.getMEMINT(C2JRTBase.cerrno));
+                Assert.Equal(0, c2jio.cfopen(S(path), S("x")));
+                Assert.Equal(22, C2JRTBase.getMEMINT(C2JRTBase.cerrno));
+                int fp = c2jio.cfopen(S(path), S("w"));
+                Assert.Equal(-1, c2jio.cfgetc(fp));
+                Assert.Equal(13, C2JRTBase.getMEMINT(C2JRTBase.cerrno));
+                Assert.NotEqual(0, C2JRTBase.getMEMINT(fp + 20) & 16);
+                Assert.Equal(-1, c2jio.cfseek(fp, 0, 3));
+                Assert.Equal(22, C2JRTBase.getMEMINT(C2JRTBase.cerrno));
+                Assert.Equal(0, c2jio.cfclose(fp));
+                Assert.Equal(-1, c2jio.cfclose(fp));
+                Assert.Equal(-1, c2jio.cftell(fp));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void CRuntimeRoutinesWork()
         {
             var saved = java.lang.System.err;
@@ -150,6 +177,35 @@ namespace DorvoVia.Tests
             {
                 java.lang.System.setErr(saved);
                 Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void GetoptAndOpendirReportErrors()
+        {
+            var saved = java.lang.System.err;
+            var stderr = Capture(true);
+            string file = Path.GetTempFileName();
+            try
+            {
+                c2jio.c_c2jstartup();
+                int argv = Args(S("prog"), S("-x"), S("-o"));
+                C2JRTBase.setMEMINT(CRuntime.coptind, 0);
+                Assert.Equal('?', CRuntime.cgetopt(3, argv, S("o:")));
+                Assert.Equal('x', C2JRTBase.getMEMINT(CRuntime.coptopt));
+                Assert.Equal('?', CRuntime.cgetopt(3, argv, S("o:")));
+                Assert.Equal('o', C2JRTBase.getMEMINT(CRuntime.coptopt));
+                Assert.Equal("prog: invalid option `-x'\nprog: no argument for `-o' option\n", Encoding.ASCII.GetString(stderr.ToArray()));
+
+                Assert.Equal(0, CRuntime.copendir(S(file)));
+                Assert.Equal(20, C2JRTBase.getMEMINT(C2JRTBase.cerrno));
+                Assert.Equal(0, CRuntime.copendir(S(file + ".none")));
+                Assert.Equal(2, C2JRTBase.getMEMINT(C2JRTBase.cerrno));
+            }
+            finally
+            {
+                java.lang.System.setErr(saved);
+                File.Delete(file);
             }
         }
 
