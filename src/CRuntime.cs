@@ -916,8 +916,8 @@ internal class CRuntime : StdioBridge
                 // characters or it is a switch character alone, such as "-".
                 if (c2jstring.cstrchr(C2JRTBase.getMEMINT(coptswchar), (sbyte) C2JRTBase.getMEMBYTE(C2JRTBase.getMEMINT(argv + C2JRTBase.getMEMINT(coptind) * 4) + 0)) == 0 || (sbyte) C2JRTBase.getMEMBYTE(C2JRTBase.getMEMINT(argv + C2JRTBase.getMEMINT(coptind) * 4) + 1) == 0)
                 {
-                    // In mode 0 such an argument ends the scan with -1.
-                    if ((int) C2JRTBase.getMEMINT(c_optmode) == 0)
+                    // In mode 1 such an argument ends the scan with -1; mode 0 collects it and scans on.
+                    if ((int) C2JRTBase.getMEMINT(c_optmode) == 1)
                     {
                         OptDone = 1;
                         _ret = -1;

@@ -740,7 +740,7 @@ internal partial class c2jio : c2jconv
 		bool done = false;
 		do
 		{
-			int b2 = (ushort)((sbyte)C2JRTBase.getMEMBYTE(num2));
+			int b2 = C2JRTBase.getMEMUBYTE(num2);
 			if (b2 == 0)
 			{
 				C2JRTBase.setMEMINT(b, num2 - 1);
@@ -751,9 +751,9 @@ internal partial class c2jio : c2jconv
 				C2JRTBase.setMEMINT(b, num2);
 				done = true;
 			}
-			else if ((sbyte)C2JRTBase.getMEMBYTE(num2 + 1) == 45 && (sbyte)C2JRTBase.getMEMBYTE(num2 + 2) != 0 && b2 < (ushort)((sbyte)C2JRTBase.getMEMBYTE(num2 + 2)))
+			else if ((sbyte)C2JRTBase.getMEMBYTE(num2 + 1) == 45 && (sbyte)C2JRTBase.getMEMBYTE(num2 + 2) != 0 && b2 < C2JRTBase.getMEMUBYTE(num2 + 2))
 			{
-				c2jstring.cmemset(num + b2 * 1, 1, (int)((ushort)((sbyte)C2JRTBase.getMEMBYTE(num2 + 2))) - b2 + 1);
+				c2jstring.cmemset(num + b2 * 1, 1, (int)(C2JRTBase.getMEMUBYTE(num2 + 2)) - b2 + 1);
 				num2 += 2;
 			}
 			else

@@ -84,7 +84,7 @@ do
     // The original directory is read back before being restored. It is restored even when reading
     // fails, and the path is built only after both steps succeed.
     int       n = C2JRTBase.c__getcwd(f + 3, (byte)g);
-    if (C2JRTBase.c_chdir(e) != 0 || n == 0)
+    if (C2JRTBase.c_chdir(e) != 0 || n != 0)
     {
         break;
     }
@@ -410,6 +410,7 @@ public static int c__open(int a , int b , long c ) {
                 {
                     g.delete();
                     g = new java.io.File(e);
+                    f = new java.io.RandomAccessFile(g, i);
                 }
                 else
                 {

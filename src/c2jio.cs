@@ -433,7 +433,7 @@ c__chsize(int handle, int size)
         int i = ( size -fd) /1024;
         c2jio.clseek(handle, (int) fd , 0);
         // The shared buffer is zeroed once, and every padding write below reuses it.
-        c2jstring.cmemset(c2jio.cbuf_1, (int) 1024 , 0);
+        c2jstring.cmemset(c2jio.cbuf_1, 0, (int) 1024 );
         int j ;
         int r ;
         for (j = 0; j <i; j++) {

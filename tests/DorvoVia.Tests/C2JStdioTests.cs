@@ -74,6 +74,8 @@ namespace DorvoVia.Tests
                 Assert.Equal(2.5, C2JRTBase.getMEMDOUBLE(real));
                 Assert.Equal(1, c2jio.csscanf(S("\u00e9=5"), S("\u00e9=%d"), Args(number)));
                 Assert.Equal(5, C2JRTBase.getMEMINT(number));
+                Assert.Equal(1, c2jio.csscanf(S("\u00e9\u00e8x"), S("%[\u00e0-\u00ff]"), Args(word)));
+                Assert.Equal("\u00e9\u00e8", Str(word));
 
                 Assert.Equal(19, c2jio.csprintf(buf, S("%5s|%-4d|%x|%05d"), Args(S("ab"), 7, 255, -42)));
                 Assert.Equal("   ab|7   |ff|-0042", Str(buf));
@@ -123,6 +125,29 @@ namespace DorvoVia.Tests
             }
         }
 
+        // open with O_RDWR | O_TRUNC but no O_CREAT on an existing file; __chsize shrinks through the
+        // shared buffer, then grows with zero bytes.
+        [Fact]
+        public void OpenTruncatesAndChsizeResizes()
+        {
+            string path = Path.GetTempFileName();
+            try
+            {
+                c2jio.c_c2jstartup();
+                File.WriteAllText(path, "old data");
+                int fd = c2jio.copen(S(path), 2 | 512, 0);
+                Assert.Equal(3, c2jio.cwrite(fd, S("abc"), 3));
+                Assert.Equal(0, c2jio.c__chsize(fd, 2));
+                Assert.Equal(0, c2jio.c__chsize(fd, 5));
+                Assert.Equal(0, c2jio.cclose(fd));
+                Assert.Equal(new byte[] { (byte)'a', (byte)'b', 0, 0, 0 }, File.ReadAllBytes(path));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
         [Fact]
         public void CRuntimeRoutinesWork()
         {
@@ -132,7 +157,7 @@ namespace DorvoVia.Tests
             try
             {
                 c2jio.c_c2jstartup();
-                int argv = Args(S("prog"), S("-a"), S("-b"), S("val"), S("file"));
+                int argv = Args(S("prog"), S("file"), S("-a"), S("-b"), S("val"));
                 C2JRTBase.setMEMINT(CRuntime.coptind, 0);
                 int optstring = S("ab:");
                 Assert.Equal('a', CRuntime.cgetopt(5, argv, optstring));
@@ -140,6 +165,7 @@ namespace DorvoVia.Tests
                 Assert.Equal("val", Str(C2JRTBase.getMEMINT(CRuntime.coptarg)));
                 Assert.Equal(-1, CRuntime.cgetopt(5, argv, optstring));
                 Assert.Equal(4, C2JRTBase.getMEMINT(CRuntime.coptind));
+                Assert.Equal("file", Str(C2JRTBase.getMEMINT(argv + 16)));
 
                 string[] words = { "pear", "fig", "apple", "kiwi", "date" };
                 int array = C2JRTBase.calloca(words.Length * 8);
@@ -155,6 +181,8 @@ namespace DorvoVia.Tests
 
                 Assert.Equal(Directory.GetCurrentDirectory(), Str(CRuntime.GetCurrentDirectory(0, 0)));
                 int parts = C2JRTBase.calloca(4 * 256);
+                Assert.Equal(0, c2jio.c_fullpath(parts, S("x.txt"), 260));
+                Assert.Equal("C:" + Directory.GetCurrentDirectory() + "/x.txt", Str(parts));
                 CRuntime.c_splitpath(S("C:/src/lib/parse.tab.c"), parts, parts + 256, parts + 512, parts + 768);
                 Assert.Equal(new[] { "C:", "/src/lib/", "parse.tab", ".c" }, new[] { 0, 256, 512, 768 }.Select(o => Str(parts + o)));
 
