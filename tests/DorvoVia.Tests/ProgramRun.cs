@@ -1,6 +1,9 @@
 using System.Diagnostics;
 using System.IO;
 
+// The program's parts share java.lang.System's streams and the working directory, so test classes run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DorvoVia.Tests
 {
     // Runs the built DorvoVia.exe under Mono as a user would, in a given working directory.
