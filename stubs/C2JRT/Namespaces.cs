@@ -6,4 +6,3 @@ namespace Runtime { internal static class C2JNamespacePlaceholder { } }
 namespace c2j.cspreruntime.jlc { internal static class C2JNamespacePlaceholder { } }
 namespace c2j.cspreruntime.file2 { internal static class C2JNamespacePlaceholder { } }
 namespace C2JApp { internal static class C2JNamespacePlaceholder { } }
-namespace java.awt { internal static class C2JNamespacePlaceholder { } }
