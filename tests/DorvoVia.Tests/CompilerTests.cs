@@ -35,20 +35,7 @@ class Main {
 
         static string Java(string dir, string className)
         {
-            var info = new ProcessStartInfo("java", "-cp . " + className)
-            {
-                WorkingDirectory = dir,
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            };
-            using (var p = Process.Start(info))
-            {
-                var errors = p.StandardError.ReadToEndAsync();
-                string output = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                return output + errors.Result;
-            }
+            return ProgramRun.Run("java", "-cp . " + className, dir, null).Output;
         }
 
         [Fact]

@@ -13,7 +13,13 @@ namespace DorvoVia.Tests
 
         internal static (int ExitCode, string Output) Start(string workDir, string input, params string[] args)
         {
-            var info = new ProcessStartInfo("mono", "\"" + Exe + "\" " + string.Join(" ", args))
+            return Run("mono", "\"" + Exe + "\" " + string.Join(" ", args), workDir, input);
+        }
+
+        // Runs a command in workDir with the given standard input; returns its exit code and its output and errors.
+        internal static (int ExitCode, string Output) Run(string command, string arguments, string workDir, string input)
+        {
+            var info = new ProcessStartInfo(command, arguments)
             {
                 WorkingDirectory = workDir,
                 UseShellExecute = false,
