@@ -236,16 +236,18 @@ internal class C2JRTBase
     private static readonly Fd[] fds = new Fd[40];
     private static int umask;
 
+    // The lowest free descriptor from 3 on, now holding f; -1 when all are taken.
+    private static int put(Fd f)
+    {
+        int h = Array.IndexOf(fds, null, 3);
+        if (h >= 0) fds[h] = f;
+        return h;
+    }
+
     public static int mkhandle(java.io.RandomAccessFile file, java.io.File name)
     {
-        for (int i = 3; i < fds.Length; i++)
-        {
-            if (fds[i] == null)
-            {
-                fds[i] = new Fd { file = file, name = name };
-                return i;
-            }
-        }
+        int h = put(new Fd { file = file, name = name });
+        if (h >= 0) return h;
         file.close();
         return fail(24);
     }
@@ -321,15 +323,8 @@ internal class C2JRTBase
     {
         Fd f = fd(h);
         if (f == null) return console(h) ? h : fail(9);
-        for (int i = 3; i < fds.Length; i++)
-        {
-            if (fds[i] == null)
-            {
-                fds[i] = f;
-                return i;
-            }
-        }
-        return fail(24);
+        int copy = put(f);
+        return copy >= 0 ? copy : fail(24);
     }
 
     // Makes file h hold what file other holds.

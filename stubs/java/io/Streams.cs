@@ -1,5 +1,5 @@
 // Stand-in for java.io's byte streams, files and exceptions (File, InputStream, OutputStream and their
-// file, data and print forms, RandomAccessFile, Console): the members the code calls, over System.IO.
+// file, filter, data and print forms, RandomAccessFile, Console): the members the code calls, over System.IO.
 using System.Runtime.Serialization;
 using System.Text;
 
@@ -209,11 +209,12 @@ namespace java.io
         public FileOutputStream(File file) : this(file.getPath()) { }
     }
 
-    public class DataOutputStream : OutputStream
+    // What DataOutputStream and PrintStream share: every write, flush and close goes to the stream they wrap.
+    public class FilterOutputStream : OutputStream
     {
-        private readonly OutputStream output;
+        protected readonly OutputStream output;
 
-        public DataOutputStream(OutputStream output)
+        public FilterOutputStream(OutputStream output)
         {
             this.output = output;
         }
@@ -227,6 +228,21 @@ namespace java.io
         {
             output.write(b, off, len);
         }
+
+        public override void flush()
+        {
+            output.flush();
+        }
+
+        public override void close()
+        {
+            output.close();
+        }
+    }
+
+    public class DataOutputStream : FilterOutputStream
+    {
+        public DataOutputStream(OutputStream output) : base(output) { }
 
         public void writeByte(int b)
         {
@@ -254,36 +270,11 @@ namespace java.io
             output.write(bytes.Count & 0xff);
             output.write(bytes.ToArray(), 0, bytes.Count);
         }
-
-        public override void flush()
-        {
-            output.flush();
-        }
-
-        public override void close()
-        {
-            output.close();
-        }
     }
 
-    public class PrintStream : OutputStream
+    public class PrintStream : FilterOutputStream
     {
-        private readonly OutputStream output;
-
-        public PrintStream(OutputStream output)
-        {
-            this.output = output;
-        }
-
-        public override void write(int b)
-        {
-            output.write(b);
-        }
-
-        public override void write(byte[] b, int off, int len)
-        {
-            output.write(b, off, len);
-        }
+        public PrintStream(OutputStream output) : base(output) { }
 
         public void print(string s)
         {
@@ -310,16 +301,6 @@ namespace java.io
         public void println(object o)
         {
             println(java.lang.Object.instancehelper_toString(o));
-        }
-
-        public override void flush()
-        {
-            output.flush();
-        }
-
-        public override void close()
-        {
-            output.close();
         }
     }
 
