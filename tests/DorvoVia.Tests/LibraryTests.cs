@@ -170,19 +170,7 @@ namespace DorvoVia.Tests
                 "DorvoVia.WDBA.RDBCONN.call(\"" + pw + "\", \"wrong\", \"Insert\", \"" + t + "\", \"\", vals, cols);\n" +
                 "System.Console.WriteLine(\"after wrong: \" + System.IO.File.ReadAllBytes(\"/mnt/sda2/" + t + ".wdba\").Length);\n" +
                 "DorvoVia.WDBA.RDBCONN.call(\"" + pw + "\", \"secret\", \"Insert\", \"" + t + "\", \"\", vals, cols);\n");
-            var info = new System.Diagnostics.ProcessStartInfo("script", "-qec \"csharp -r:'" + ProgramRun.Exe + "' '" + driver + "'\" /dev/null")
-            {
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-            };
-            string run;
-            using (var p = System.Diagnostics.Process.Start(info))
-            {
-                p.StandardInput.Close();
-                run = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-            }
+            string run = ProgramRun.Run("script", "-qec \"csharp -r:'" + ProgramRun.Exe + "' '" + driver + "'\" /dev/null", Directory.GetCurrentDirectory(), null).Output;
             Assert.True(run.Contains("after wrong: " + empty + "\r"), run);
             string all = Run("", () => InheritanceInterpreters.deserialize("SelectAll", t, "", null, null));
             Assert.Contains("   name | age  |  ann | 7  |", all);
