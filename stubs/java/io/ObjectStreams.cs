@@ -1,7 +1,6 @@
 // Stand-in for java.io's object streams (ObjectOutputStream, ObjectInputStream, ObjectStreamClass and
 // their exceptions): writes and reads back null, strings, Integer and the java.util collections and maps,
 // in a stream laid out like Java's (magic header, TC_STRING, TC_OBJECT with a class descriptor).
-using System.Collections.Generic;
 
 namespace java.io
 {
@@ -41,25 +40,12 @@ namespace java.io
         internal const int Magic = 0xACED, Version = 5;
     }
 
-    public class ObjectOutputStream : OutputStream
+    public class ObjectOutputStream : FilterOutputStream
     {
-        private readonly OutputStream output;
-
-        public ObjectOutputStream(OutputStream output)
+        public ObjectOutputStream(OutputStream output) : base(output)
         {
-            this.output = output;
             writeShort(ObjectStreamTags.Magic);
             writeShort(ObjectStreamTags.Version);
-        }
-
-        public override void write(int b)
-        {
-            output.write(b);
-        }
-
-        public override void write(byte[] b, int off, int len)
-        {
-            output.write(b, off, len);
         }
 
         private void writeShort(int v)
@@ -74,22 +60,9 @@ namespace java.io
             writeShort(v);
         }
 
-        // Java's modified UTF-8: NUL and every char of a surrogate pair coded on their own.
-        private static byte[] utf(string s)
-        {
-            var bytes = new List<byte>();
-            foreach (char c in s)
-            {
-                if (c >= 1 && c <= 0x7f) bytes.Add((byte)c);
-                else if (c <= 0x7ff) { bytes.Add((byte)(0xc0 | (c >> 6))); bytes.Add((byte)(0x80 | (c & 0x3f))); }
-                else { bytes.Add((byte)(0xe0 | (c >> 12))); bytes.Add((byte)(0x80 | ((c >> 6) & 0x3f))); bytes.Add((byte)(0x80 | (c & 0x3f))); }
-            }
-            return bytes.ToArray();
-        }
-
         private void writeString(string s)
         {
-            byte[] bytes = utf(s);
+            byte[] bytes = DataOutputStream.utf(s);
             if (bytes.Length > 0xffff)
             {
                 output.write(ObjectStreamTags.LongString);
@@ -122,7 +95,7 @@ namespace java.io
             }
             output.write(ObjectStreamTags.Object);
             output.write(ObjectStreamTags.ClassDesc);
-            byte[] name = utf(obj.GetType().FullName);
+            byte[] name = DataOutputStream.utf(obj.GetType().FullName);
             writeShort(name.Length);
             output.write(name, 0, name.Length);
             if (obj is java.lang.Integer)
@@ -145,16 +118,6 @@ namespace java.io
                     writeObject(map.table[k]);
                 }
             }
-        }
-
-        public override void flush()
-        {
-            output.flush();
-        }
-
-        public override void close()
-        {
-            output.close();
         }
     }
 

@@ -255,8 +255,8 @@ namespace java.io
             foreach (char c in s) output.write((byte)c);
         }
 
-        // A two-byte length, then the text in Java's modified UTF-8.
-        public void writeUTF(string s)
+        // Java's modified UTF-8: NUL and every char of a surrogate pair coded on their own.
+        internal static byte[] utf(string s)
         {
             var bytes = new global::System.Collections.Generic.List<byte>();
             foreach (char c in s)
@@ -265,10 +265,17 @@ namespace java.io
                 else if (c <= 0x7ff) { bytes.Add((byte)(0xc0 | (c >> 6))); bytes.Add((byte)(0x80 | (c & 0x3f))); }
                 else { bytes.Add((byte)(0xe0 | (c >> 12))); bytes.Add((byte)(0x80 | ((c >> 6) & 0x3f))); bytes.Add((byte)(0x80 | (c & 0x3f))); }
             }
-            if (bytes.Count > 65535) throw new IOException("encoded string too long: " + bytes.Count + " bytes");
-            output.write(bytes.Count >> 8);
-            output.write(bytes.Count & 0xff);
-            output.write(bytes.ToArray(), 0, bytes.Count);
+            return bytes.ToArray();
+        }
+
+        // A two-byte length, then the text in Java's modified UTF-8.
+        public void writeUTF(string s)
+        {
+            byte[] bytes = utf(s);
+            if (bytes.Length > 65535) throw new IOException("encoded string too long: " + bytes.Length + " bytes");
+            output.write(bytes.Length >> 8);
+            output.write(bytes.Length & 0xff);
+            output.write(bytes, 0, bytes.Length);
         }
     }
 
