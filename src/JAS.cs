@@ -12,7 +12,7 @@ public class JAS : global::java.lang.Object
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string compile(global::java.io.PrintWriter pw, global::java.io.Reader r, string str1, string str2, string str3, bool b, int i1, int i2)
     {
-        // Nonzero means write the generated source to a .java file and assemble it instead of
+        // Nonzero means write the generated source to a .j file and assemble it instead of
         // returning the text.
         int writeJava = b ? 1 : 0;
         global::parser.parser parser = null;
@@ -84,9 +84,9 @@ public class JAS : global::java.lang.Object
                     {
                         if (writeJava != 0)
                         {
-                            // "prog.cd" becomes "prog.java", which is written in the current
+                            // "prog.cd" becomes "prog.j", which is written in the current
                             // directory.
-                            string text2 = new global::java.lang.StringBuilder().append(StringUtils.removeExtension(str1)).append(".java").toString();
+                            string text2 = new global::java.lang.StringBuilder().append(StringUtils.removeExtension(str1)).append(".j").toString();
                             global::java.io.File file = new global::java.io.File(text2);
                             global::java.io.BufferedWriter bufferedWriter = new global::java.io.BufferedWriter((global::java.io.Writer)new global::java.io.FileWriter(file));
                             bufferedWriter.write(text);
@@ -205,7 +205,7 @@ public class JAS : global::java.lang.Object
             global::java.io.File file = new global::java.io.File(text);
             global::java.io.BufferedReader bufferedReader = new global::java.io.BufferedReader((global::java.io.Reader)new global::java.io.FileReader(file));
             string text2 = ((File)file).getName();
-            // "-asm" turns off writing the .java file, so compile returns the generated text for
+            // "-asm" turns off writing the .j file, so compile returns the generated text for
             // the log below; otherwise it returns "" or null.
             string text3 = compile(pw, (global::java.io.Reader)bufferedReader, text2, new global::java.lang.StringBuilder().append(StringUtils.removeExtension(text2)).append(".class").toString(), null, num3 == 0, num, num2);
             if (num3 != 0)

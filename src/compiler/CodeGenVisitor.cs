@@ -298,7 +298,14 @@ namespace compiler
 
             writeStmt("\n;" + node.ToString());
             writeStmt("fieldInit" + fs.getFieldNumber() + ":");
+            inExpr = true;
+            // newObject holds the object being made in local 5; it is "this" while the value is made.
+            CodeGenerator.pushVar(0, _out);
+            writeStmt("iload 5");
+            writeStmt("istore 0");
             node.visitValue(this);
+            CodeGenerator.popToVar(0, _out);
+            inExpr = false;
 
             CodeGenerator.pushFromStack(_out); // push value to stack
             writeStmt("goto returnTable");

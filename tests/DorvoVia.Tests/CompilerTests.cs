@@ -15,13 +15,19 @@ class Point {
   public int diff(int a, int b) { return a - b; }
   public String show() { return ""("" ++ x ++ "", "" ++ y ++ "")""; }
 }
+class C { public int n = 0; public C() { super(); } }
+class H { public C c = new C(); public int k = 5; public H() { super(); } }
 class Main {
+  public int k = f();
   public Main() { super(); }
+  public int f() { return 4; }
   public void main() {
     Point p = new Point(3, 200);
     print(p.show() ++ "" diff "" ++ p.diff(10, 4) ++ ""\n"");
     for (int i = 0; i != 3; i = i + 1) { print(i); }
     if (p.x == 3) print(""\nx is 3\n"");
+    H h = new H();
+    print(h.c.n ++ "" "" ++ h.k ++ "" "" ++ k);
   }
 }
 ";
@@ -41,10 +47,12 @@ class Main {
         public void CompilesAProgramThatJavaRuns()
         {
             string dir = ProgramRun.NewDirectory();
+            Write(dir, "prog.java", "class prog { }");
             var run = ProgramRun.Start(dir, null, Write(dir, "prog.ht", Program));
             Assert.Contains("Generated: ./prog.class", run.Output);
-            Assert.False(File.Exists(Path.Combine(dir, "prog.java")));
-            Assert.Equal("(3, 200) diff 6\n012\nx is 3\n", Java(dir, "prog"));
+            Assert.Equal("class prog { }", File.ReadAllText(Path.Combine(dir, "prog.java")));
+            Assert.False(File.Exists(Path.Combine(dir, "prog.j")));
+            Assert.Equal("(3, 200) diff 6\n012\nx is 3\n0 5 4", Java(dir, "prog"));
         }
 
         // Class descriptors fill the heap past index 127, beyond what one signed byte holds.

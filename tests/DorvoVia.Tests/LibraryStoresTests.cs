@@ -66,9 +66,13 @@ namespace DorvoVia.Tests
             Assert.Equal("Could not open file: " + missing, RuntimeExec.call(missing));
             Assert.Equal("Could not open file: " + missing, RuntimeExec.calljjj(missing));
             Assert.Equal("         Could not open file: " + missing, RuntimeExec.call(missing, new java.io.StreamOutputStream(new MemoryStream())));
-            File.WriteAllText("Callm.java", "class Main { public Main() { super(); } public void main() { print(1); } }");
+            string source = "class Main { public Main() { super(); } public void main() { print(1); } }";
+            File.WriteAllText("Callm.java", source);
             Assert.Equal("", RuntimeExec.callm("Callm"));
+            Assert.Equal(source, File.ReadAllText("Callm.java"));
+            Assert.Equal("1", ProgramRun.Run("java", "-cp . Callm", Directory.GetCurrentDirectory(), null).Output);
             File.Delete("Callm.class");
+            File.Delete("Callm.java");
         }
 
         [Fact]
