@@ -119,6 +119,9 @@ namespace DorvoVia.Tests
             string output = RunRecordScreen(s =>
             {
                 for (int i = 0; i < Row.Length; i++) Fields(s)[i].setText(Row[i]);
+                // Each typed value shows: no label covers the middle of its field.
+                foreach (Forms.Control field in Fields(s).Select(f => f.control))
+                    Assert.Same(field, field.Parent.GetChildAtPoint(new System.Drawing.Point(field.Left + field.Width / 2, field.Top + field.Height / 2)));
                 Click(s.button1);
             });
             Assert.Contains(" insert into form1 values(", output);

@@ -57,9 +57,12 @@ namespace java.awt
     {
         internal Container(Forms.Control control) : base(control) { }
 
+        // A Swing label is not opaque, but a Forms label paints its whole rectangle and a control added earlier
+        // is drawn above later ones: each label goes below the container's other controls once it has a window.
         public Component add(Component component)
         {
             control.Controls.Add(component.control);
+            if (component.control is Forms.Label) component.control.HandleCreated += (sender, e) => ((Forms.Control)sender).SendToBack();
             return component;
         }
 
