@@ -976,7 +976,7 @@ internal class CRuntime : StdioBridge
                             target++;
                             C2JRTBase.setMEMINT(dest + slot * 4, C2JRTBase.getMEMINT(argv + index * 4));
                         }
-                        C2JRTBase.setMEMINT(coptind, coptions_count_13 + 2);
+                        C2JRTBase.setMEMINT(coptind, coptions_count_13 + 1);
                         c2jmalloc.cfree(OptionsBuffer);
                         c2jmalloc.cfree(cnon_options_12);
                     }

@@ -913,7 +913,7 @@ public static int c_lltoa(int value, int buf, int radix)
 	if (radix == 10 && value < 0)
 	{
 		C2JRTBase.setMEMBYTE(dst++, 45);
-		magnitude = -value;
+		magnitude = -(long)value;
 	}
 	else
 		magnitude = value & 0xFFFFFFFFL;
@@ -952,7 +952,7 @@ public static int c_ltoa(int value, int buf, int radix)
 	if (radix == 10 && value < 0)
 	{
 		C2JRTBase.setMEMBYTE(dst++, 45);
-		magnitude = -value;
+		magnitude = -(long)value;
 	}
 	else
 		magnitude = value & 0xFFFFFFFFL;

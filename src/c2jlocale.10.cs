@@ -38,8 +38,8 @@ _=(sbyte)c2japp.setMEMBYTE(w_this+((((104+w_0*8)))/8),(byte)('\0'));
 }
 }
 c2japp.setMEMBYTE(w_this+15,(byte)('.'));
-c2japp.setMEMBYTE(w_this+17,(byte)('\\'));
-c2japp.setMEMBYTE(w_this+18,(byte)('3'));
+c2japp.setMEMBYTE(w_this+17,(byte)(3));
+c2japp.setMEMBYTE(w_this+18,(byte)('\0'));
 {
 w_0=0;
 for(

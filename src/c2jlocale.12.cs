@@ -30,8 +30,8 @@ internal partial class c2jlocale : c2japp
 		}
 		setMEMBYTE(var_base + 13, 0x2E);
 		setMEMBYTE(var_base + 15, 0x2C);
-		setMEMBYTE(var_base + 17, 0x5C);
-		setMEMBYTE(var_base + 18, 0x33);
+		setMEMBYTE(var_base + 17, 0x03);
+		setMEMBYTE(var_base + 18, 0x00);
 		int tmpInt_for_i_2;
 		// 152/8 and 160/8 zero bytes 19 and 20.
 		for (tmpInt_for_i_2 = 0; tmpInt_for_i_2 <= 1; tmpInt_for_i_2++)

@@ -500,11 +500,13 @@ internal class C2JRTBase
     // Sockets are not part of this stand-in: "Function not implemented".
     public static int c__socket(int domain, int type, int protocol) { return fail(37); }
 
-    // Request 0: device information, 128 for a character device (the console).
+    // Request 0: device information, 128 for a character device: descriptors 0-2 while the process's own
+    // stream is a terminal.
     public static int c__ioctl1(int h, int request)
     {
         if (!console(h) && fd(h) == null) return fail(9);
-        return console(h) ? 128 : 0;
+        bool redirected = h == 0 ? global::System.Console.IsInputRedirected : h == 1 ? global::System.Console.IsOutputRedirected : global::System.Console.IsErrorRedirected;
+        return console(h) && !redirected ? 128 : 0;
     }
 
     // Request 16 stores the bytes left to read at the address argument; the others succeed.

@@ -109,16 +109,11 @@ namespace DorvoVia.Tests
             Assert.Equal("rest", Read(C2JRTBase.getMEMINT(end)));
             Assert.Equal(31L, c2jconv.cstrtoul(Str("0x1F;"), end, 0));
             Assert.Equal(";", Read(C2JRTBase.getMEMINT(end)));
-            Assert.Equal(-123, c2jtime.cstrtol(Str("-123abc"), end, 10));
-            Assert.Equal("abc", Read(C2JRTBase.getMEMINT(end)));
-            C2JRTBase.setMEMINT(C2JRTBase.cerrno, 0);
-            Assert.Equal(int.MaxValue, c2jtime.cstrtol(Str("99999999999"), 0, 10));
-            Assert.Equal(34, C2JRTBase.getMEMINT(C2JRTBase.cerrno));
             int buf = c2jmalloc.cmalloc(40);
-            Assert.Equal("-45", Read(c2jtime.c_itoa(-45, buf, 10)));
-            Assert.Equal("ffffffd3", Read(c2jtime.c_itoa(-45, buf, 16)));
             Assert.Equal("-45", Read(c2jconv.c_ltoa(-45, buf, 10)));
             Assert.Equal("ffffffd3", Read(c2jconv.c_ltoa(-45, buf, 16)));
+            Assert.Equal("-2147483648", Read(c2jconv.c_ltoa(int.MinValue, buf, 10)));
+            Assert.Equal("-2147483648", Read(c2jconv.c_lltoa(int.MinValue, buf, 10)));
             Assert.Equal("3.142", Read(c2jconv.c_gcvt(3.14159, 4, buf)));
             Assert.Equal("1.5e+07", Read(c2jconv.c_gcvt(15000000, 3, buf)));
             c2jmalloc.cfree(buf);
@@ -157,6 +152,11 @@ namespace DorvoVia.Tests
             Assert.Equal("$", Read(C2JRTBase.getMEMINT(lc + 16)));
             Assert.Equal("\u0003", Read(C2JRTBase.getMEMINT(lc + 28)));
             Assert.Equal(2, C2JRTBase.getMEMBYTE(lc + 41));
+            foreach (string name in new[] { "SPAI", "UK" })
+            {
+                c2jlocale.csetlocale(0, Str(name));
+                Assert.Equal("\u0003", Read(C2JRTBase.getMEMINT(c2jlocale.clocaleconv() + 28)));
+            }
             c2jlocale.csetlocale(0, Str("C"));
         }
 

@@ -45,6 +45,8 @@ namespace DorvoVia.Tests
             {
                 c2jio.c_c2jstartup();
                 Assert.Equal(new[] { 0, 1, 2 }, new[] { 0, 48, 96 }.Select(s => C2JRTBase.getMEMINT(c2jio.c_streamv + s + 16)));
+                // The test runner reads this process's standard output through a pipe: no terminal.
+                Assert.Equal(0, c2jio.cisatty(1));
 
                 int fp = c2jio.cfopen(S(path), S("w+"));
                 Assert.NotEqual(0, fp);
@@ -166,6 +168,12 @@ namespace DorvoVia.Tests
                 Assert.Equal(-1, CRuntime.cgetopt(5, argv, optstring));
                 Assert.Equal(4, C2JRTBase.getMEMINT(CRuntime.coptind));
                 Assert.Equal("file", Str(C2JRTBase.getMEMINT(argv + 16)));
+                argv = Args(S("prog"), S("-a"), S("--"), S("x"));
+                C2JRTBase.setMEMINT(CRuntime.coptind, 0);
+                Assert.Equal('a', CRuntime.cgetopt(4, argv, S("a")));
+                Assert.Equal(-1, CRuntime.cgetopt(4, argv, S("a")));
+                Assert.Equal(3, C2JRTBase.getMEMINT(CRuntime.coptind));
+                Assert.Equal("x", Str(C2JRTBase.getMEMINT(argv + 12)));
 
                 string[] words = { "pear", "fig", "apple", "kiwi", "date" };
                 int array = C2JRTBase.calloca(words.Length * 8);
