@@ -16,7 +16,6 @@ namespace compiler
 		/// </summary>
 		public static class Modifier
 		{
-			public static compiler.Modifier PUBLIC { get { return compiler.Modifier.PUBLIC; } }
 			public static compiler.Modifier PROTECTED { get { return compiler.Modifier.PROTECTED; } }
 			public static compiler.Modifier PRIVATE { get { return compiler.Modifier.PRIVATE; } }
 		}

@@ -11,7 +11,6 @@ namespace java_cup.runtime
     {
         public int sym;
         public int parse_state;
-        internal bool used_by_parser;
         public int left;
         public int right;
         public object value;
@@ -31,11 +30,6 @@ namespace java_cup.runtime
         internal Symbol(int id, int state, bool parserOwned) : this(id)
         {
             parse_state = state;
-        }
-
-        public override string toString()
-        {
-            return "#" + sym;
         }
     }
 
@@ -166,7 +160,6 @@ namespace java_cup.runtime
                 tos--;
             }
             lhs.parse_state = get_reduce(top().parse_state, lhs_num);
-            lhs.used_by_parser = true;
             stack.push(lhs);
             tos++;
             return lhs;
@@ -189,7 +182,6 @@ namespace java_cup.runtime
                 if (act > 0)
                 {
                     cur_token.parse_state = act - 1;
-                    cur_token.used_by_parser = true;
                     stack.push(cur_token);
                     tos++;
                     cur_token = scan();
@@ -228,7 +220,6 @@ namespace java_cup.runtime
             int act = get_action(top().parse_state, error_sym());
             Symbol error_token = new Symbol(error_sym(), top().left, top().right);
             error_token.parse_state = act - 1;
-            error_token.used_by_parser = true;
             stack.push(error_token);
             tos++;
 
@@ -287,7 +278,6 @@ namespace java_cup.runtime
                 {
                     Symbol t = lookahead[lookahead_pos];
                     t.parse_state = act - 1;
-                    t.used_by_parser = true;
                     stack.push(t);
                     tos++;
                     if (++lookahead_pos >= error_sync_size) return;

@@ -5,8 +5,8 @@ using FileManipulations = global::Security.FileManipulations;
 
 namespace DorvoVia.Tests
 {
-    // Text-file records, Excel-backed stores, the marker-file converter, child processes and the jar
-    // tool's pieces, called as a program using the library calls them.
+    // Text-file records, Excel-backed stores, the marker-file converter and child processes, called as a
+    // program using the library calls them.
     public class LibraryStoresTests
     {
         [Fact]
@@ -41,6 +41,7 @@ namespace DorvoVia.Tests
             string keys = Path.Combine(dir, "keys.wl");
             global::Securitydb.SecureG.EncryptSecure(keys, 0, "", "keys", "secret");
             string stored = global::Securitydb.SecureG.RetreiveSecureGrid(keys, 0);
+            Assert.NotEmpty(stored);
             Assert.NotEqual("secret", stored);
             Assert.Equal(global::Securitydb.SecureG.Encrypt("secret"), stored);
         }
@@ -73,22 +74,6 @@ namespace DorvoVia.Tests
             Assert.Equal("1", ProgramRun.Run("java", "-cp . Callm", Directory.GetCurrentDirectory(), null).Output);
             File.Delete("Callm.class");
             File.Delete("Callm.java");
-        }
-
-        [Fact]
-        public void JarToolStreamCountsChecksumAndSetTakesEachEntryOnce()
-        {
-            var crc = new java.util.zip.CRC32();
-            var stream = new sun.tools.jar.CRC32OutputStream(crc);
-            stream.write(Encoding.ASCII.GetBytes("12345678"));
-            stream.write('9');
-            Assert.Equal(0xCBF43926L, crc.getValue());
-            Assert.Equal(9, stream.ByteCount);
-            var entries = new sun.tools.jar.ZipEntrySet(new sun.tools.jar.Main());
-            var entry = new java.util.zip.ZipEntry("META-INF/");
-            Assert.True(entries.add((object)entry));
-            Assert.False(entries.add((object)entry));
-            Assert.False(entries.add((object)null));
         }
     }
 }

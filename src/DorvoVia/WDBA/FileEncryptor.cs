@@ -19,10 +19,10 @@ namespace DorvoVia.WDBA
 
 		private SymmetricAlgorithm cipher(string keyFile, bool makeKey)
 		{
+			// algorithm/mode/padding; PKCS5Padding is .NET's default PKCS7 on 8-byte blocks.
 			string[] parts = transformation.Split('/');
-			SymmetricAlgorithm alg = SymmetricAlgorithm.Create(parts[0] == "DESede" ? "TripleDES" : parts[0]);
-			if (parts.Length > 1) alg.Mode = (CipherMode)Enum.Parse(typeof(CipherMode), parts[1]);
-			if (parts.Length > 2) alg.Padding = parts[2] == "NoPadding" ? PaddingMode.None : PaddingMode.PKCS7;
+			SymmetricAlgorithm alg = SymmetricAlgorithm.Create(parts[0]);
+			alg.Mode = (CipherMode)Enum.Parse(typeof(CipherMode), parts[1]);
 			if (makeKey && !System.IO.File.Exists(keyFile))
 			{
 				System.IO.File.WriteAllBytes(keyFile, alg.Key);
@@ -69,7 +69,7 @@ namespace DorvoVia.WDBA
 
 		public virtual void decrypt()
 		{
-			string plain = path.EndsWith(".enc", StringComparison.Ordinal) ? path.Substring(0, path.Length - 4) : path + ".dec";
+			string plain = path.Substring(0, path.Length - 4);
 			byte[] data = read(path);
 			SymmetricAlgorithm alg = cipher(plain + ".key", false);
 			transform(alg, alg.CreateDecryptor(), data, plain);

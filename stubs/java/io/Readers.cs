@@ -174,11 +174,6 @@ namespace java.io
             buffer.Append(s);
         }
 
-        public void newLine()
-        {
-            buffer.Append('\n');
-        }
-
         public override void flush()
         {
             if (buffer.Length > 0)

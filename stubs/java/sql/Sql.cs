@@ -42,7 +42,6 @@ namespace java.sql
     public class Connection : java.lang.Object
     {
         private readonly OdbcConnection connection;
-        internal OdbcTransaction transaction;
 
         // Opens an ODBC connection from its connection string.
         public Connection(string odbcConnectionString)
@@ -61,19 +60,14 @@ namespace java.sql
             return new PreparedStatement(this, sql);
         }
 
-        // With autocommit off, the statements that follow run in one transaction; turning it back on commits it.
+        // The code only turns autocommit on, which an ODBC connection already is.
         public void setAutoCommit(bool autoCommit)
         {
-            Sql.run(() =>
-            {
-                if (autoCommit && transaction != null) { transaction.Commit(); transaction = null; }
-                else if (!autoCommit && transaction == null) transaction = connection.BeginTransaction();
-            });
         }
 
         internal OdbcCommand command(string sql)
         {
-            return new OdbcCommand(sql, connection, transaction);
+            return new OdbcCommand(sql, connection);
         }
     }
 

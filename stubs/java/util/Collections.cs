@@ -62,16 +62,6 @@ namespace java.util
             return items.Count;
         }
 
-        public virtual bool isEmpty()
-        {
-            return items.Count == 0;
-        }
-
-        public virtual bool contains(object o)
-        {
-            return items.Contains(o);
-        }
-
         public virtual void clear()
         {
             items.Clear();
@@ -144,22 +134,6 @@ namespace java.util
             items.Insert(index, o);
         }
 
-        public virtual object set(int index, object o)
-        {
-            check(index, items.Count);
-            object old = items[index];
-            items[index] = o;
-            return old;
-        }
-
-        public virtual object remove(int index)
-        {
-            check(index, items.Count);
-            object old = items[index];
-            items.RemoveAt(index);
-            return old;
-        }
-
         private static void check(int index, int bound)
         {
             if (index < 0 || index >= bound) throw new java.lang.IndexOutOfBoundsException("Index: " + index + ", Size: " + (bound));
@@ -211,11 +185,6 @@ namespace java.util
         {
             if (items.Count == 0) throw new EmptyStackException();
             return items[items.Count - 1];
-        }
-
-        public bool empty()
-        {
-            return items.Count == 0;
         }
     }
 
@@ -295,11 +264,6 @@ namespace java.util
             return old;
         }
 
-        public virtual bool containsKey(object key)
-        {
-            return table.ContainsKey(key);
-        }
-
         public virtual int size()
         {
             return table.Count;
@@ -309,13 +273,6 @@ namespace java.util
         {
             var set = new HashSet();
             foreach (object k in keys) set.items.Add(new MapEntry(this, k));
-            return set;
-        }
-
-        public virtual Set keySet()
-        {
-            var set = new HashSet();
-            set.items.AddRange(keys);
             return set;
         }
 

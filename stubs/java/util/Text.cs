@@ -48,18 +48,6 @@ namespace java.util
             while (position < text.Length && delimiters.IndexOf(text[position]) < 0) position++;
             return text.Substring(start, position - start);
         }
-
-        public int countTokens()
-        {
-            int saved = position, count = 0;
-            while (hasMoreTokens())
-            {
-                nextToken();
-                count++;
-            }
-            position = saved;
-            return count;
-        }
     }
 
     // Reads lines only. Over an InputStream it reads no further than the end of the line it returns,

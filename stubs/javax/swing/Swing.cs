@@ -104,9 +104,9 @@ namespace javax.swing
         public JTextField() : base(new Forms.TextBox { AutoSize = false }) { }
     }
 
-    public class JComboBox : JComponent
+    // Only the type: the record screen declares a field of it and never makes one.
+    public class JComboBox : java.lang.Object
     {
-        public JComboBox() : base(new Forms.ComboBox()) { }
     }
 
     public class JOptionPane : java.lang.Object

@@ -15,30 +15,10 @@ namespace java.util.zip
         {
             crc = Force.Crc32.Crc32Algorithm.Append(crc, b, off, len);
         }
-
-        public long getValue()
-        {
-            return crc;
-        }
     }
 
+    // Only the type, which ZipEntrySet holds.
     public class ZipEntry : java.lang.Object
     {
-        private readonly string name;
-
-        public ZipEntry(string name)
-        {
-            this.name = name;
-        }
-
-        public string getName()
-        {
-            return name;
-        }
-
-        public override string toString()
-        {
-            return name;
-        }
     }
 }
