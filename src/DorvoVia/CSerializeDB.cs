@@ -19,7 +19,12 @@ namespace DorvoVia
 		})]
 		public virtual void serialize(object obj, int i)
 		{
-			File f = new File(new StringBuilder().append("db").append(i).append(".wdba").toString());
+			write(obj, new File(new StringBuilder().append("db").append(i).append(".wdba").toString()));
+		}
+
+		// Writes obj to the object file f and says whether it worked; DorvoVia.WDBA.CSerializeDB writes tables with it.
+		internal static void write(object obj, File f)
+		{
 			try
 			{
 				ObjectOutputStream oos = new ObjectOutputStream(new FileOutputStream(f));

@@ -9,19 +9,7 @@ namespace DorvoVia.WDBA
 	{
 		public virtual void serialize(object obj, string name)
 		{
-			File f = new File(new StringBuilder().append("/mnt/sda2/").append(name).append(".wdba").toString());
-			try
-			{
-				ObjectOutputStream oos = new ObjectOutputStream(new FileOutputStream(f));
-				oos.writeObject(obj);
-				oos.close();
-				java.lang.System.@out.println("converting  to  class  file  is completed successfully.");
-			}
-			catch (IOException ex)
-			{
-				IOException e = ex;
-				java.lang.System.@out.println(Throwable.instancehelper_getMessage(e));
-			}
+			DorvoVia.CSerializeDB.write(obj, new File(new StringBuilder().append("/mnt/sda2/").append(name).append(".wdba").toString()));
 		}
 	}
 }
