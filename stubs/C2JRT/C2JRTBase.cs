@@ -504,9 +504,9 @@ internal class C2JRTBase
     // stream is a terminal.
     public static int c__ioctl1(int h, int request)
     {
-        if (!console(h) && fd(h) == null) return fail(9);
+        if (!console(h)) return fd(h) == null ? fail(9) : 0;
         bool redirected = h == 0 ? global::System.Console.IsInputRedirected : h == 1 ? global::System.Console.IsOutputRedirected : global::System.Console.IsErrorRedirected;
-        return console(h) && !redirected ? 128 : 0;
+        return redirected ? 0 : 128;
     }
 
     // Request 16 stores the bytes left to read at the address argument; the others succeed.
