@@ -29,9 +29,17 @@ namespace DorvoVia
 			File fO = new File(name);
 			try
 			{
-				ObjectOutputStream oos = new ObjectOutputStream(new FileOutputStream(fO));
-				oos.writeObject(obj);
-				oos.close();
+				FileOutputStream fos = new FileOutputStream(fO);
+				try
+				{
+					ObjectOutputStream oos = new ObjectOutputStream(fos);
+					oos.writeObject(obj);
+					oos.close();
+				}
+				finally
+				{
+					fos.close();
+				}
 				java.lang.System.@out.println("converting  to  c$ frame class  file  is completed successfully.");
 			}
 			catch (IOException ex)
