@@ -28,8 +28,14 @@ namespace DorvoVia
 			try
 			{
 				ObjectOutputStream oos = new ObjectOutputStream(new FileOutputStream(f));
-				oos.writeObject(obj);
-				oos.close();
+				try
+				{
+					oos.writeObject(obj);
+				}
+				finally
+				{
+					oos.close();
+				}
 				java.lang.System.@out.println("converting  to  class  file  is completed successfully.");
 			}
 			catch (IOException ex)
