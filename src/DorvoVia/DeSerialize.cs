@@ -39,6 +39,7 @@ namespace DorvoVia
 			catch (IOException ex)
 			{
 				IOException e = ex;
+				DeSerialize.Input = null;
 				java.lang.System.@out.println(Throwable.instancehelper_getMessage(e));
 			}
 			return DeSerialize.Input;
