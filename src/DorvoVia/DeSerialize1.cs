@@ -31,6 +31,7 @@ namespace DorvoVia
 			catch (IOException ex)
 			{
 				IOException e = ex;
+				DeSerialize1.Input = null;
 				java.lang.System.@out.println(Throwable.instancehelper_getMessage(e));
 			}
 			return DeSerialize1.Input;
