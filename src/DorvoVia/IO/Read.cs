@@ -5,6 +5,8 @@ namespace DorvoVia.IO
 {
 	public class Read : java.lang.Object
 	{
+		private static BufferedReader stdinReader;
+
 		[LineNumberTable(new byte[]
 		{
 			159, 158, 226, 70, 139,
@@ -34,8 +36,11 @@ namespace DorvoVia.IO
 			string result = null;
 			try
 			{
-				BufferedReader br = new BufferedReader(new InputStreamReader(java.lang.System.@in));
-				result = br.readLine();
+				if (stdinReader == null)
+				{
+					stdinReader = new BufferedReader(new InputStreamReader(java.lang.System.@in));
+				}
+				result = stdinReader.readLine();
 			}
 			catch (IOException)
 			{
