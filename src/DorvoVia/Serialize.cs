@@ -47,7 +47,15 @@ namespace DorvoVia
 				// refuses every class descriptor.
 				ObjectInputStream objectInputStream = new StringOnlyInputStream((InputStream)new FileInputStream(file));
 				java.lang.System.@out.println("*********************************");
-				object obj = objectInputStream.readObject();
+				object obj;
+				try
+				{
+					obj = objectInputStream.readObject();
+				}
+				finally
+				{
+					objectInputStream.close();
+				}
 				java.lang.System.@out.println("" + obj);
 				java.lang.System.@out.println("*********************************");
 			}
