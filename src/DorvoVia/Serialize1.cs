@@ -37,8 +37,14 @@ namespace DorvoVia
 			{
 				// An existing file with this name is truncated and overwritten.
 				ObjectOutputStream objectOutputStream = new ObjectOutputStream((OutputStream)new FileOutputStream(file));
-				objectOutputStream.writeObject(obj);
-				objectOutputStream.close();
+				try
+				{
+					objectOutputStream.writeObject(obj);
+				}
+				finally
+				{
+					objectOutputStream.close();
+				}
 				java.lang.System.@out.println("converting  to  c$ frame class  file  is completed successfully.");
 			}
 			catch (IOException x)
