@@ -14,13 +14,19 @@ namespace DorvoVia.WDBA
             // Mode "rw" creates the file if it is missing and does not truncate it, so bytes past
             // the written range stay as they were.
             global::java.io.RandomAccessFile localRandomAccessFile = new global::java.io.RandomAccessFile(str1, "rw");
-            ((global::java.io.RandomAccessFile)localRandomAccessFile).seek((long) i);
-            string str3 = str2;
-            // Uses the platform default charset, so the byte count can differ from the character
-            // count. For example, non-ASCII text can take more than one byte per character.
-            byte[] arrayOfSByte = global::java.lang.String.instancehelper_getBytes(str3);
-            ((global::java.io.RandomAccessFile)localRandomAccessFile).write(arrayOfSByte);
-            ((global::java.io.RandomAccessFile)localRandomAccessFile).close();
+            try
+            {
+                ((global::java.io.RandomAccessFile)localRandomAccessFile).seek((long) i);
+                string str3 = str2;
+                // Uses the platform default charset, so the byte count can differ from the character
+                // count. For example, non-ASCII text can take more than one byte per character.
+                byte[] arrayOfSByte = global::java.lang.String.instancehelper_getBytes(str3);
+                ((global::java.io.RandomAccessFile)localRandomAccessFile).write(arrayOfSByte);
+            }
+            finally
+            {
+                ((global::java.io.RandomAccessFile)localRandomAccessFile).close();
+            }
         }
 
         /// <summary>
@@ -85,8 +91,14 @@ namespace DorvoVia.WDBA
             // Opening in "r" mode first makes a missing file fail with FileNotFoundException
             // before anything is written.
             global::java.io.RandomAccessFile localRandomAccessFile = new global::java.io.RandomAccessFile(DorvoVia.WDBA.FileManipulation.folder, "r");
-            global::DorvoVia.WDBA.FileManipulation.writeToFile(DorvoVia.WDBA.FileManipulation.folder, str, i);
-            ((global::java.io.RandomAccessFile)localRandomAccessFile).close();
+            try
+            {
+                global::DorvoVia.WDBA.FileManipulation.writeToFile(DorvoVia.WDBA.FileManipulation.folder, str, i);
+            }
+            finally
+            {
+                ((global::java.io.RandomAccessFile)localRandomAccessFile).close();
+            }
         }
 
         /// <summary>
@@ -113,12 +125,18 @@ namespace DorvoVia.WDBA
         public static void InsertRows(string str)
         {
             global::java.io.RandomAccessFile localRandomAccessFile = new global::java.io.RandomAccessFile(DorvoVia.WDBA.FileManipulation.folder, "r");
-            long l = ((global::java.io.RandomAccessFile)localRandomAccessFile).length();
-            // The -2 and +2 cancel, so i equals the file length and the text is appended. The int
-            // cast limits this to files under 2 GB.
-            int i = (int) l - 2 + 2;
-            global::DorvoVia.WDBA.FileManipulation.writeToFile(DorvoVia.WDBA.FileManipulation.folder, str, i);
-            ((global::java.io.RandomAccessFile)localRandomAccessFile).close();
+            try
+            {
+                long l = ((global::java.io.RandomAccessFile)localRandomAccessFile).length();
+                // The -2 and +2 cancel, so i equals the file length and the text is appended. The int
+                // cast limits this to files under 2 GB.
+                int i = (int) l - 2 + 2;
+                global::DorvoVia.WDBA.FileManipulation.writeToFile(DorvoVia.WDBA.FileManipulation.folder, str, i);
+            }
+            finally
+            {
+                ((global::java.io.RandomAccessFile)localRandomAccessFile).close();
+            }
         }
 
         /// <summary>
@@ -129,11 +147,17 @@ namespace DorvoVia.WDBA
         public static byte[] readFromFile(string str, int i1, int i2)
         {
             global::java.io.RandomAccessFile localRandomAccessFile = new global::java.io.RandomAccessFile(str, "r");
-            ((global::java.io.RandomAccessFile)localRandomAccessFile).seek((long) i1);
-            byte[] arrayOfSByte = new byte[i2];
-            ((global::java.io.RandomAccessFile)localRandomAccessFile).read(arrayOfSByte);
-            ((global::java.io.RandomAccessFile)localRandomAccessFile).close();
-            return arrayOfSByte;
+            try
+            {
+                ((global::java.io.RandomAccessFile)localRandomAccessFile).seek((long) i1);
+                byte[] arrayOfSByte = new byte[i2];
+                ((global::java.io.RandomAccessFile)localRandomAccessFile).read(arrayOfSByte);
+                return arrayOfSByte;
+            }
+            finally
+            {
+                ((global::java.io.RandomAccessFile)localRandomAccessFile).close();
+            }
         }
 
         /// <summary>
