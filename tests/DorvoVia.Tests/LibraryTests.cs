@@ -113,7 +113,7 @@ namespace DorvoVia.Tests
             string row = Run("", () => InheritanceInterpreters.deserialize("Select", t, "3", null, null));
             Assert.EndsWith("bob\n", row);
             string sort = Run("", () => InheritanceInterpreters.deserialize("Sort", t, "", null, null));
-            Assert.Contains(" [[[name, age], [bob, 42]]]|", sort);
+            Assert.Contains(" [42]], [[name,, [bob,, age],]|", sort);
 
             string data = Run("", () =>
             {
@@ -154,8 +154,7 @@ namespace DorvoVia.Tests
             Assert.Contains("| name bob|", output);
         }
 
-        // Insert reads through System.console(), which is there only on a terminal: the driver runs
-        // under script(1), which gives it one.
+        // The driver runs under script(1), which gives Insert a terminal to prompt on.
         [Fact]
         public void RdbconnRunsCommandsOnlyBehindItsPassword()
         {

@@ -27,6 +27,7 @@ public sealed partial class InheritanceInterpreters:java.lang.Object
 		{
 			System.Exception vabzy = v0;
 			global::java.lang.System.@out.println("" +vabzy);
+			throw;
 		}
 	}
 
@@ -53,7 +54,10 @@ public sealed partial class InheritanceInterpreters:java.lang.Object
 			DorvoVia.WDBA.WDBADZ vabzy = (new DorvoVia.WDBA.WDBADZ());
 			DorvoVia.WDBA.WDBADZ.deserialize((str+"1"), obj);
 		}
-		catch (System.Exception) {}
+		catch (System.Exception v0)
+		{
+			global::java.lang.System.@out.println("" +v0);
+		}
 	}
 
 	public InheritanceInterpreters()
@@ -77,15 +81,18 @@ public sealed partial class InheritanceInterpreters:java.lang.Object
 		global::java.lang.System.@out.println("    W      D   B  A     D A T A B A S E   Non sql(*)  Nordvale  copy right 2014 @  all  rights   reserved");
 		global::java.lang.System.@out.println("--------------------------------------------------------------------------------");
 		string ss = " ";
+		java.io.FileInputStream oj = null;
+		java.io.ObjectInputStream gojdj = null;
 		try
 		{
-			java.io.FileInputStream oj = (new java.io.FileInputStream(tablePath(str2, ".wdba")));
-			java.io.ObjectInputStream gojdj = (new java.io.ObjectInputStream(oj));
+			oj = (new java.io.FileInputStream(tablePath(str2, ".wdba")));
+			gojdj = (new java.io.ObjectInputStream(oj));
 			object ojd = gojdj.readObject();
 			ss = global::java.lang.Object.instancehelper_toString(ojd);
 			java.util.TreeSet ojl = (new java.util.TreeSet());
 			java.util.StringTokenizer strtok = (new java.util.StringTokenizer(global::java.lang.Object.instancehelper_toString(ojd)));
 			java.util.HashMap ght1 = (new java.util.HashMap());
+			i1 = 0;
 			do
 			{
 				if (!strtok.hasMoreTokens())
@@ -136,22 +143,22 @@ public sealed partial class InheritanceInterpreters:java.lang.Object
 					new java.io.BufferedReader((new java.io.InputStreamReader(global::java.lang.System.@in)));
 					new java.io.BufferedReader((new java.io.InputStreamReader(global::java.lang.System.@in)));
 					new java.io.BufferedReader((new java.io.InputStreamReader(global::java.lang.System.@in)));
-					console.printf("Table name:", new object[0]);
+					if (console != null) console.printf("Table name:", new object[0]);
 					string tn1 = str2;
 					int get = ll1.size()-1;
-					console.printf(("columns="+get), new object[0]);
+					if (console != null) console.printf(("columns="+get), new object[0]);
 					for(int st1 = 0; st1 <= get; st1++)
 					{
-						console.printf("Column name:", new object[0]);
+						if (console != null) console.printf("Column name:", new object[0]);
 						string s1 = java.lang.Object.instancehelper_toString(ll1.get(st1));
 						ty++;
 						an1.add(s1);
 					}
 					int locVal = ll2.size()-1;
-					console.printf(("values?:"+locVal), new object[0]);
+					if (console != null) console.printf(("values?:"+locVal), new object[0]);
 					for(int lc2 = 0; lc2 <= locVal; lc2++)
 					{
-						console.printf("VALUE:", new object[0]);
+						if (console != null) console.printf("VALUE:", new object[0]);
 						string v1 = java.lang.Object.instancehelper_toString(ll2.get(lc2));
 						an2.add(v1);
 					}
@@ -160,12 +167,14 @@ public sealed partial class InheritanceInterpreters:java.lang.Object
 					era.add(an2);
 					add(era, tn1);
 				}
-				catch (System.Exception) {}
+				catch (System.Exception) { throw; }
 			}else if (str1.Equals("Sort"))
 			{
 				global::java.lang.System.@out.println("--------------------------------------------------------------------------------");
 				java.util.TreeSet tree = new java.util.TreeSet();
-				tree.add(java.lang.Object.instancehelper_toString(ojd));
+				java.util.StringTokenizer sortTok = (new java.util.StringTokenizer(java.lang.Object.instancehelper_toString(ojd)));
+				while (sortTok.hasMoreTokens())
+					tree.add(sortTok.nextToken());
 				global::java.lang.System.@out.print((" "+tree));
 				global::java.lang.System.@out.print("|");
 			}
@@ -242,8 +251,9 @@ public sealed partial class InheritanceInterpreters:java.lang.Object
 				{
 					if (!strtok3.hasMoreTokens())
 						break;
-					global::java.lang.System.@out.print(("" + strtok3.nextToken()));
-					ht11.put(global::java.lang.Integer.valueOf(outpu1), strtok3.nextToken());
+					string tokv = strtok3.nextToken();
+					global::java.lang.System.@out.print(("" + tokv));
+					ht11.put(global::java.lang.Integer.valueOf(outpu1), tokv);
 					outpu1++;
 					global::java.lang.System.@out.println("");
 				}
@@ -271,8 +281,6 @@ public sealed partial class InheritanceInterpreters:java.lang.Object
 				}
 				while (true);
 			}
-			gojdj.close();
-			oj.close();
 		}
 		catch (java.io.IOException io)
 		{
@@ -281,6 +289,18 @@ public sealed partial class InheritanceInterpreters:java.lang.Object
 		catch (java.lang.ClassNotFoundException cat)
 		{
 			cat.printStackTrace();
+		}
+		finally
+		{
+			try
+			{
+				if (gojdj != null) gojdj.close();
+				if (oj != null) oj.close();
+			}
+			catch (java.io.IOException io)
+			{
+				global::java.lang.System.@out.println(io.getMessage());
+			}
 		}
 		return ss;
 	}
