@@ -27,7 +27,7 @@ namespace DorvoVia.WDBA{
 				str2 = str2.Replace(",","");
 				str2 = str2.Trim();
 			}
-			catch (System.Exception) {}
+			catch (System.Exception) { return s12; }
 			if (str2.Equals(strn))
 			{
 				try
