@@ -86,7 +86,7 @@ namespace DorvoVia.WDBA
             InputStreamReader localInputStreamReader1 = new InputStreamReader(java.lang.System.@in);
             BufferedReader localBufferedReader1 = new BufferedReader(localInputStreamReader1);
             InputStreamReader localInputStreamReader2 = new InputStreamReader(java.lang.System.@in);
-            BufferedReader localBufferedReader2 = new BufferedReader(localInputStreamReader2);
+            BufferedReader localBufferedReader2 = localBufferedReader1;
 
             int i = 0;
             List localList = new ArrayList();
