@@ -19,9 +19,10 @@ namespace DorvoVia.WDBA
             Console.WriteLine("    W      D   B  A     D A T A B A S E   Non sql(*)  JMS  copy right 2014 @  all  rights   reserved");
             Console.WriteLine("--------------------------------------------------------------------------------");
 
+            FileInputStream localFileInputStream = null;
             try
             {
-                FileInputStream localFileInputStream = new FileInputStream("d:\\dorvovia\\db" + "" + i + "" + ".wdba");
+                localFileInputStream = new FileInputStream("d:\\dorvovia\\db" + "" + i + "" + ".wdba");
                 ObjectInputStream localObjectInputStream = new ObjectInputStream(localFileInputStream);
 
                 Object localObject1 = localObjectInputStream.readObject();
@@ -30,7 +31,7 @@ namespace DorvoVia.WDBA
                 String str5 = localStringTokenizer1.nextToken();
 
                 StringTokenizer localStringTokenizer2 = new StringTokenizer("" + str5, "}");
-                String str6 = localStringTokenizer2.nextToken();
+                String str6 = localStringTokenizer2.hasMoreTokens() ? localStringTokenizer2.nextToken() : "";
 
                 str6 = "" + str6;
                 str6 = str6.Trim();
@@ -40,6 +41,7 @@ namespace DorvoVia.WDBA
                 StringTokenizer localStringTokenizer3 = new StringTokenizer("" + str6);
 
                 HashMap localHashMap2 = new HashMap();
+                i1 = 0;
                 while (localStringTokenizer3.hasMoreTokens())
                 {
                     i1 += 1;
@@ -74,6 +76,19 @@ namespace DorvoVia.WDBA
             catch (java.lang.ClassNotFoundException localClassNotFoundException)
             {
                 localClassNotFoundException.printStackTrace();
+            }
+            finally
+            {
+                if (localFileInputStream != null)
+                {
+                    try
+                    {
+                        localFileInputStream.close();
+                    }
+                    catch (java.io.IOException)
+                    {
+                    }
+                }
             }
             return i;
         }
