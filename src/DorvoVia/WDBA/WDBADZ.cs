@@ -15,16 +15,23 @@ namespace DorvoVia.WDBA
             try
             {
                 FileInputStream localFileInputStream = new FileInputStream("/mnt/sda2/" + "" + str + "" + ".wdba");
-                ObjectInputStream localObjectInputStream = new ObjectInputStream(localFileInputStream);
+                ObjectInputStream localObjectInputStream = null;
+                try
+                {
+                    localObjectInputStream = new ObjectInputStream(localFileInputStream);
 
-                Object localObject1 = localObjectInputStream.readObject();
+                    Object localObject1 = localObjectInputStream.readObject();
 
-                StringEncrypter localStringEncrypter = new StringEncrypter("" + obj);
-                string str1 = localStringEncrypter.decrypt("" + localObject1);
-                Console.WriteLine("result=" + "" + str1);
-
-                localObjectInputStream.close();
-                localFileInputStream.close();
+                    StringEncrypter localStringEncrypter = new StringEncrypter("" + obj);
+                    string str1 = localStringEncrypter.decrypt("" + localObject1);
+                    Console.WriteLine("result=" + "" + str1);
+                }
+                finally
+                {
+                    if (localObjectInputStream != null)
+                        localObjectInputStream.close();
+                    localFileInputStream.close();
+                }
             }
 
             catch (java.io.IOException localIOException)
