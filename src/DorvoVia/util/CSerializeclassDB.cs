@@ -11,9 +11,17 @@ namespace DorvoVia.util
             File localFile = new File("db" + "" + i + "" + ".wdba");
             try
             {
-                ObjectOutputStream localObjectOutputStream = new ObjectOutputStream(new FileOutputStream(localFile));
-                localObjectOutputStream.writeObject(obj);
-                localObjectOutputStream.close();
+                FileOutputStream localFileOutputStream = new FileOutputStream(localFile);
+                try
+                {
+                    ObjectOutputStream localObjectOutputStream = new ObjectOutputStream(localFileOutputStream);
+                    localObjectOutputStream.writeObject(obj);
+                    localObjectOutputStream.close();
+                }
+                finally
+                {
+                    localFileOutputStream.close();
+                }
                 Console.WriteLine("converting  to  class  file  is completed successfully.");
             }
             catch (java.io.IOException localIOException)
