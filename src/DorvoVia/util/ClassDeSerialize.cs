@@ -34,6 +34,7 @@ namespace DorvoVia.util
             catch (java.io.IOException localIOException)
             {
                 Console.WriteLine("" + localIOException.getMessage());
+                in11 = null;
             }
             return in11;
         }
