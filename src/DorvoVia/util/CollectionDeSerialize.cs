@@ -20,7 +20,10 @@ namespace DorvoVia.util
                 System.Console.WriteLine("\n\n\n");
 
 
-                java.io.ObjectInputStream in11 = new java.io.ObjectInputStream(new java.io.FileInputStream(localFile));
+                java.io.FileInputStream localFileInputStream = new java.io.FileInputStream(localFile);
+                try
+                {
+                java.io.ObjectInputStream in11 = new java.io.ObjectInputStream(localFileInputStream);
 
                 System.Console.WriteLine("*********************************");
 
@@ -29,6 +32,11 @@ namespace DorvoVia.util
                 System.Console.WriteLine("" + localObject1);
 
                 System.Console.WriteLine("*********************************");
+                }
+                finally
+                {
+                    localFileInputStream.close();
+                }
             }
             catch (java.io.IOException localIOException)
             {
