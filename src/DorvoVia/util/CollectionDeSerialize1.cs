@@ -8,10 +8,11 @@ namespace DorvoVia.util
 
         public virtual void deserialize()
         {
+            java.io.ObjectInputStream localFileInputStream = null;
             try
             {
                 Console.WriteLine("\n\n\n");
-                java.io.ObjectInputStream localFileInputStream = new java.io.ObjectInputStream(new java.io.FileInputStream("D:\\Programfiles\\project\\Dorvovia\\dorvovia  v.1\\bin\\DorvoVia.c$.c$"));
+                localFileInputStream = new java.io.ObjectInputStream(new java.io.FileInputStream("D:\\Programfiles\\project\\Dorvovia\\dorvovia  v.1\\bin\\DorvoVia.c$.c$"));
                 Console.WriteLine("*********************************");
                 Object localObject1 = localFileInputStream.readObject();
                 Console.WriteLine("" + localObject1);
@@ -24,6 +25,19 @@ namespace DorvoVia.util
             catch (java.lang.ClassNotFoundException localClassNotFoundException)
             {
                 localClassNotFoundException.printStackTrace();
+            }
+            finally
+            {
+                if (localFileInputStream != null)
+                {
+                    try
+                    {
+                        localFileInputStream.close();
+                    }
+                    catch (java.io.IOException)
+                    {
+                    }
+                }
             }
         }
     }
