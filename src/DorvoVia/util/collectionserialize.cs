@@ -24,6 +24,7 @@ namespace DorvoVia.util
             {
                 java.lang.Exception localObject = localException;
                 Console.WriteLine("" + localObject);
+                ob = null;
             }
             return ob;
         }
