@@ -72,6 +72,7 @@ public class RuntimeExec : java.lang.Object
 			{
 				throw;
 			}
+			java.lang.Throwable.instancehelper_printStackTrace (ex);
 		}
 		return (string)result;
 	}
@@ -117,6 +118,7 @@ public class RuntimeExec : java.lang.Object
 		{
 			string text = "out.txt";
 			java.io.PrintWriter printWriter = new java.io.PrintWriter ((java.io.Writer)new java.io.FileWriter (text));
+			printWriter.close ();
 			throw new java.lang.NoClassDefFoundError ("com.sun.tools.javac.Main");
 		}
 		catch (java.io.IOException ex)
@@ -151,6 +153,7 @@ public class RuntimeExec : java.lang.Object
 			streamWrapper.join (3000L);
 			process.waitFor ();
 			result = stream.message.Replace ("java", "Invalid Statements") + "         " + streamWrapper.message.Replace ("java", "Dorvovia");
+			printWriter.print (result.Replace ("java", "Dorvovia"));
 			printWriter.flush ();
 		}
 		catch (java.io.IOException ex)
@@ -180,7 +183,7 @@ public class RuntimeExec : java.lang.Object
 			this.owner = owner;
 			this.@is = null;
 			this.type = null;
-			this.message = null;
+			this.message = "";
 			this.@is = @is;
 			this.type = type;
 		}
@@ -192,10 +195,13 @@ public class RuntimeExec : java.lang.Object
 				java.io.BufferedReader bufferedReader = new java.io.BufferedReader(new java.io.InputStreamReader(this.@is));
 				java.lang.StringBuffer stringBuffer = new java.lang.StringBuffer();
 				string expression;
+				string separator = "";
 				while ((expression = bufferedReader.readLine()) != null)
 				{
-					stringBuffer.append(expression);
+					stringBuffer.append(separator).append(expression);
+					separator = "\n";
 				}
+				bufferedReader.close();
 				this.message = stringBuffer.toString();
 			}
 			catch (java.io.IOException ex)
