@@ -24,8 +24,12 @@ namespace Security{
             try {
                 // FileWriter truncates the file, so it then holds only the object's string form.
                 java.io.BufferedWriter bufferedWriter = new java.io.BufferedWriter(new java.io.FileWriter(fileName));
-                bufferedWriter.write(java.lang.Object.instancehelper_toString(obj));
-                bufferedWriter.close();
+                try {
+                    bufferedWriter.write(java.lang.Object.instancehelper_toString(obj));
+                }
+                finally {
+                    bufferedWriter.close();
+                }
             }
             catch (System.Exception error) {
                 // Only exceptions that map to java.lang.Exception are printed and swallowed, and
