@@ -24,6 +24,7 @@ public class SecureG : java.lang.Object
                         throw;
                     java.lang.Exception err = e2;
 						java.lang.System.@out.println("" + err);
+						throw;
 			}
 
 
@@ -48,6 +49,7 @@ public class SecureG : java.lang.Object
 				{
 					throw;
 				}
+				throw;
 			}
 			return result2;
 		}
@@ -103,6 +105,7 @@ public class SecureG : java.lang.Object
 					}
 					java.lang.Exception err = e1;
 					java.lang.System.@out.println("" + err);
+					throw;
 				}
 				Label label1 = new Label(1, 5, result2);
 				sheet1.addCell(label1);
@@ -112,6 +115,7 @@ public class SecureG : java.lang.Object
 				Workbook workbook2 = Workbook.getWorkbook(new java.io.File(str1));
 				Sheet sheet2 = workbook2.getSheet(i);
 				Cell cell1 = sheet2.getCell(1, 5);
+				workbook2.close();
 				string result3 = "";
 				try
 				{
@@ -124,6 +128,7 @@ public class SecureG : java.lang.Object
 					{
 						throw;
 					}
+					throw;
 				}
 				java.lang.System.@out.println("<td>" + result3 + "<td>");
 				java.lang.System.@out.println("</table>");
