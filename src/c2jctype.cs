@@ -250,9 +250,8 @@ internal class c2jctype : C2JRTBase {
 	{
 		nextlevel();
 		{
-			// Negative values also take this branch and return 1, because only the upper bound is
-			// checked.
-			if (c <= 127)
+			// Only 0..127 take this branch and return 1; negative values return 0.
+			if (c >= 0 && c <= 127)
 			{
 				prevlevel();
 				return 1;
