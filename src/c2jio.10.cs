@@ -345,8 +345,9 @@ internal partial class c2jio:c2jconv
 			C2JRTBase.setMEMUBYTE(strStream + 37, 0);
 		}
 		int count = c_output(strStream, format, argList);
+		if (size > 0)
 		{
-			// The zero terminator is written at the final output pointer. The reported count is
+			// When size is nonzero, the zero terminator is written at the final output pointer. The reported count is
 			// the output count, not the stored length.
 			_ = (sbyte) C2JRTBase.setMEMBYTE(C2JRTBase.getMEMINT(strStream + 0), (byte) 0);
 		}
