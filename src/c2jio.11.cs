@@ -59,8 +59,8 @@ partial class c2jio: c2jconv {
         C2JRTBase.setMEMINT(c___stream + 4, c___b);
         C2JRTBase.setMEMINT(c___stream, c___b);
         C2JRTBase.setMEMINT(c___stream + 8, 0);
-        // With n == 0 this stores -1, so no character fits; the terminator write below still
-        // touches c___b[0].
+        // With n == 0 this stores -1, so no character fits; the terminator write below is
+        // skipped.
         C2JRTBase.setMEMINT(c___stream + 12, (int)((int)c___n - 1));
         C2JRTBase.setMEMINT(c___stream + 16,  - 1);
         C2JRTBase.setMEMINT(c___stream + 20, 4096 + 386);
@@ -68,10 +68,11 @@ partial class c2jio: c2jconv {
         C2JRTBase.setMEMINT(c___stream + 40, 0);
         C2JRTBase.setMEMUBYTE(c___stream + 37, 0);
         int c___res = c2jio.c_output(c___stream, c___format, c___args);
+        if(c___n != 0)
         {
             sbyte _tmp1711;
             _tmp1711 = (sbyte)0;
-            // Always terminates at the current write position, which never passes b + n - 1 while
+            // When n != 0, terminates at the current write position, which never passes b + n - 1 while
             // the free count holds.
             sbyte _ = (sbyte)C2JRTBase.setMEMBYTE(C2JRTBase.getMEMINT(c___stream), (byte)_tmp1711);
         }
