@@ -140,7 +140,7 @@ internal partial class c2jio : c2jconv {
         if (value == 0.0) {
             if (ccvt_number(spec, 0,
                 ((sbyte) C2JRTBase.getMEMBYTE(spec + 7)) != 0 ? czdot_1 : str_output5, 0, 0,
-                ((sbyte) C2JRTBase.getMEMBYTE(spec + 7)) != 0 ? C2JRTBase.getMEMINT(spec + 13) : 0, 1, 0) != 0) {
+                ((sbyte) C2JRTBase.getMEMBYTE(spec + 7)) != 0 ? C2JRTBase.getMEMINT(spec + 13) - 1 : 0, 1, 0) != 0) {
                 C2JRTBase.prevlevel();
                 return -1;
             }
