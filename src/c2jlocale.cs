@@ -466,9 +466,9 @@ internal partial class c2jlocale : c2japp {
                         if (ctime_buf_ptr_7 < 320) {
                             _ = (sbyte)C2JRTBase.setMEMBYTE((ctime_buf_6 + ctime_buf_ptr_7++ * 1), unchecked((byte)(sbyte)ch));
                         }
-                        // When there is no dieresis pair, the letters a, o, u, A, E and U also get
+                        // When there is no dieresis pair, the letters a, o, u, A, O and U also get
                         // an e appended, so backslash, double quote, u becomes ue.
-                        if (ch != 97 && ch != 111 && ch != 117 && ch != 65 && ch != 69 && ch != 85) {
+                        if (ch != 97 && ch != 111 && ch != 117 && ch != 65 && ch != 79 && ch != 85) {
                             break;
                         }
                         if (ctime_buf_ptr_7 < 320) {
