@@ -13,5 +13,12 @@ namespace javax.imageio
             global::System.Drawing.Bitmap bitmap = java.awt.Image.load(bytes);
             return bitmap == null ? null : new java.awt.image.BufferedImage(bitmap);
         }
+
+        // The image in the file, read through a stream that is closed again.
+        public static java.awt.image.BufferedImage read(java.io.File input)
+        {
+            java.io.FileInputStream stream = new java.io.FileInputStream(input);
+            try { return read(stream); } finally { stream.close(); }
+        }
     }
 }

@@ -21,7 +21,7 @@ namespace com.ikvm.runtime.belrerex
 			this.setIconImage(new ImageIcon(iconPath).getImage());
 			try {
 				// A read failure is ignored, and the icon from the earlier calls stays.
-				this.setIconImage(ImageIO.read(new java.io.FileInputStream(iconPath)));
+				this.setIconImage(ImageIO.read(new java.io.File(iconPath)));
 			}
 			catch (java.lang.Exception) {
 			}
