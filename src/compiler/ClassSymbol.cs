@@ -107,7 +107,7 @@ namespace compiler {
     public virtual FieldSymbol getField(String str) {
       Symbol s = sTable.get(str);
       if (null != s && s is FieldSymbol || null == superClass) {
-        return (FieldSymbol)s;
+        return s as FieldSymbol;
       }
       return superClass.getField(str);
     }
