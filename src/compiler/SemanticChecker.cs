@@ -307,7 +307,12 @@ namespace compiler
                 return sTable.get("unknown");
             }
 
-            // Any target type other than "unknown" is assumed to be a class symbol here.
+            // Any other target type that is not a class symbol has no fields.
+            if (!(t is ClassSymbol))
+            {
+                this.error("Field not defined: ", fan);
+                return sTable.get("unknown");
+            }
             ClassSymbol target = (ClassSymbol)t;
             FieldSymbol sym = target.getField(fan.getName());
 
@@ -586,7 +591,7 @@ namespace compiler
             MethodSymbol sym = mn.getSymbol();
             curTable = sym.getSymbolTable();
 
-            // When the return type does not exist, type stays null and is also passed as the
+            // When the return type does not exist, type stays null and "unknown" is passed as the
             // expected return type, so a non-void method with no return still reports.
             Symbol type = sTable.get(mn.getType());
             if (type == null)
@@ -597,7 +602,7 @@ namespace compiler
                 sym.resolveType(type);
             }
 
-            visitParamsAndBody(mn, type);
+            visitParamsAndBody(mn, type ?? sTable.get("unknown"));
             
             if (!returned && type != sTable.get("void"))
             {
@@ -616,6 +621,7 @@ namespace compiler
             if (!(cn.getName().Equals(curClass.getName())))
             {
                 this.error("Method does not declare a return type: ", cn);
+                curTable = curTable.getParent();
                 return sTable.get("void");
             }
 
