@@ -259,6 +259,7 @@ namespace compiler
 	    
 	    private SymbolTable sTable;
 	    private ClassSymbol curClass;
+	    private java.util.Vector curParams = new java.util.Vector();
 	    
 	    public SymbolTableConstructor(java.io.PrintWriter pw) : base(pw) {
 		sTable = new SymbolTable();
@@ -366,10 +367,11 @@ namespace compiler
 		// method's parameters. That scope is handed to the MethodSymbol and also receives the
 		// body's locals.
 		sTable = new SymbolTable(sTable, true);
+		curParams = new java.util.Vector();
 		m.visitParams(this);
 		
 		MethodSymbol s = new MethodSymbol(m.getName(), m.getType(), 
-						  sTable.toArray(), m.getAccess(), 
+						  (Symbol[])curParams.toArray((Symbol[])new Symbol[0]), m.getAccess(), 
 						  m, sTable, isConstructor!=0);
 
 		m.visitBody(this);
@@ -470,6 +472,7 @@ namespace compiler
 		    error("Duplicate parameter: ", an);
 		} else {
 		    sTable.put(ps);
+		    curParams.add(ps);
 		    an.setSymbol(ps);
 		}
 		return null;
