@@ -98,6 +98,7 @@ namespace DorvoVia.Tests
             Assert.Equal('7', c2jctype.ctoupper('7'));
             Assert.Equal('q', c2jctype.ctolower('Q'));
             Assert.Equal(72, c2jctype.c_toascii(200));
+            Assert.Equal(0, c2jctype.c_isascii(-1));
         }
 
         [Fact]

@@ -86,7 +86,12 @@ namespace DorvoVia.Tests
                 C2JRTBase.setMEMINT(dbl + 8, -1);
                 Assert.Equal(17, c2jio.csprintf(buf, S("%08.3f|%x"), dbl));
                 Assert.Equal("0000.500|ffffffff", Str(buf));
+                C2JRTBase.setMEMDOUBLE(dbl, 0.0);
+                Assert.Equal(7, c2jio.csprintf(buf, S("%#g"), dbl));
+                Assert.Equal("0.00000", Str(buf));
                 Assert.Equal(8, c2jio.c_snprintf(buf, 6, S("%s-%d"), Args(S("hello"), 12)));
+                Assert.Equal("hello", Str(buf));
+                Assert.Equal(3, c2jio.c_snprintf(buf, 0, S("%s"), Args(S("abc"))));
                 Assert.Equal("hello", Str(buf));
                 Assert.Equal(5, c2jio.cprintf(S("out %d"), Args(7)));
                 Assert.Equal(0, stdout.Length);

@@ -87,6 +87,10 @@ class Main {
         [InlineData("class Foo {\n  public Foo() { super(); }\n}\n", "Program must contain a class", "Finished Compiling")]
         [InlineData("class Main {\n  public Main() { super(); }\n  public void main() { int a = true; }\n}\n",
             "Type mismatch in variable declaration. Found: 'boolean', expected: 'int'. 'int a = true' on line 3, column 28", "semantics checking")]
+        [InlineData("class Main {\n  public Main() { super(); }\n  public Foo f() { return 1; }\n  public void main() { }\n}\n",
+            "expected: 'unknown' found: 'int'. 'return 1;' on line 3, column 20", "semantics checking")]
+        [InlineData("class Main {\n  public Main() { super(); }\n  public int g() { return 1; }\n  public void main() { int a = 1; print(a.x + this.g); }\n}\n",
+            "Field not defined: 'a.x' on line 4, column 43\n  Field not defined: 'this.g'", "semantics checking")]
         public void ErrorsAreReportedAndNoClassIsWritten(string source, string message, string status)
         {
             string dir = ProgramRun.NewDirectory();

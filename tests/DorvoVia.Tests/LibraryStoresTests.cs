@@ -66,7 +66,12 @@ namespace DorvoVia.Tests
             string missing = Path.Combine(ProgramRun.NewDirectory(), "absent.ht");
             Assert.Equal("Could not open file: " + missing, RuntimeExec.call(missing));
             Assert.Equal("Could not open file: " + missing, RuntimeExec.calljjj(missing));
-            Assert.Equal("         Could not open file: " + missing, RuntimeExec.call(missing, new java.io.StreamOutputStream(new MemoryStream())));
+            var sink = new MemoryStream();
+            Assert.Equal("         Could not open file: " + missing, RuntimeExec.call(missing, new java.io.StreamOutputStream(sink)));
+            Assert.Equal("         Could not open file: " + missing, System.Text.Encoding.UTF8.GetString(sink.ToArray()));
+            File.WriteAllText("Fields.ht", "class Main {\n  public Main() { super(); }\n  public void main() { int a = 1; print(a.x); }\n}\n");
+            Assert.Contains("Finished Compiling - no errors.\n  Field not defined: 'a.x'", RuntimeExec.call("Fields.ht"));
+            File.Delete("Fields.ht");
             string source = "class Main { public Main() { super(); } public void main() { print(1); } }";
             File.WriteAllText("Callm.java", source);
             Assert.Equal("", RuntimeExec.callm("Callm"));

@@ -114,6 +114,9 @@ namespace DorvoVia.Tests
             Assert.EndsWith("bob\n", row);
             string sort = Run("", () => InheritanceInterpreters.deserialize("Sort", t, "", null, null));
             Assert.Contains(" [42]], [[name,, [bob,, age],]|", sort);
+            string odd = NewTable();
+            InheritanceInterpreters.add(Table(new[] { "a", "b", "c" }), odd);
+            Assert.Contains("---\n[[a,\nb,\nc]]\n---", Run("", () => InheritanceInterpreters.deserialize("SortReverse", odd, "", null, null)));
 
             string data = Run("", () =>
             {
@@ -148,10 +151,11 @@ namespace DorvoVia.Tests
                 DorvoVia.util.CSerializeclassDB.serialize(hm, 42);
                 File.Copy("db42.wdba", "d:/dorvovia/db42.wdba", true);
                 new WDBAD().deserialize(42);
+                new WDBAD().deserialize(42);
             });
             File.Delete("db42.wdba");
             Directory.Delete("d:", true);
-            Assert.Contains("| name bob|", output);
+            Assert.Equal(2, output.Split(new[] { "-\n| name bob|" }, StringSplitOptions.None).Length - 1);
         }
 
         // The driver runs under script(1), which gives Insert a terminal to prompt on.
@@ -173,6 +177,11 @@ namespace DorvoVia.Tests
             Assert.True(run.Contains("after wrong: " + empty + "\r"), run);
             string all = Run("", () => InheritanceInterpreters.deserialize("SelectAll", t, "", null, null));
             Assert.Contains("   name | age  |  ann | 7  |", all);
+            // Without a terminal System.console() is null, and Insert still stores the row.
+            var cols = new java.util.LinkedList(); cols.add("name");
+            var vals = new java.util.LinkedList(); vals.add("bob");
+            Run("", () => InheritanceInterpreters.deserialize("Insert", t, "", cols, vals));
+            Assert.Contains("   name  |  bob  |", Run("", () => InheritanceInterpreters.deserialize("SelectAll", t, "", null, null)));
         }
 
         [Fact]
