@@ -569,7 +569,7 @@ internal class C2JRTBase
 
 namespace C2JRT
 {
-    // The same runtime base under the namespace c2jlocale.13.cs names it by.
+    // The same runtime base under the namespace c2jlocale.UkTime.cs names it by.
     internal class C2JRTBase : global::C2JRTBase { }
 }
 
