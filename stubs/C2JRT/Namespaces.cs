@@ -1,4 +1,4 @@
-// Namespaces of the C2J runtime that the C runtime's files import (c2jio.2, c2jio.9, c2jlocale.FrenchMonetaryNumeric,
+// Namespaces of the C2J runtime that the C runtime's files import (c2jio.ScanInput, c2jio.FunctionsTempnamToMkstemp, c2jlocale.FrenchMonetaryNumeric,
 // .ItalianTime, .SpanishTime, .UkTime) but take no type from: one empty placeholder each, so the using directives resolve.
 namespace c2jrt { internal static class C2JNamespacePlaceholder { } }
 namespace c2jncompat { internal static class C2JNamespacePlaceholder { } }
