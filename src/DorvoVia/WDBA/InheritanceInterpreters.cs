@@ -25,8 +25,8 @@ public sealed partial class InheritanceInterpreters:java.lang.Object
 		}
 		catch (System.Exception v0)
 		{
-			System.Exception vabzy = v0;
-			global::java.lang.System.@out.println("" +vabzy);
+			System.Exception error = v0;
+			global::java.lang.System.@out.println("" +error);
 			throw;
 		}
 	}
@@ -36,14 +36,14 @@ public sealed partial class InheritanceInterpreters:java.lang.Object
 		try
 		{
 			ob = (new DorvoVia.WDBA.CSerializeDB());
-			DorvoVia.WDBA.StringEncrypter vabzy = (new DorvoVia.WDBA.StringEncrypter(java.lang.Object.instancehelper_toString(obj)));
-			string vabl = vabzy.encrypt(java.lang.Object.instancehelper_toString(obj));
-			ob.serialize(vabl, (str+"1"));
+			DorvoVia.WDBA.StringEncrypter encrypter = (new DorvoVia.WDBA.StringEncrypter(java.lang.Object.instancehelper_toString(obj)));
+			string encrypted = encrypter.encrypt(java.lang.Object.instancehelper_toString(obj));
+			ob.serialize(encrypted, (str+"1"));
 		}
 		catch (System.Exception v0)
 		{
-			System.Exception vabcw = v0;
-			global::java.lang.System.@out.println("" +vabcw);
+			System.Exception error = v0;
+			global::java.lang.System.@out.println("" +error);
 		}
 	}
 
@@ -51,7 +51,7 @@ public sealed partial class InheritanceInterpreters:java.lang.Object
 	{
 		try
 		{
-			DorvoVia.WDBA.WDBADZ vabzy = (new DorvoVia.WDBA.WDBADZ());
+			DorvoVia.WDBA.WDBADZ reader = (new DorvoVia.WDBA.WDBADZ());
 			DorvoVia.WDBA.WDBADZ.deserialize((str+"1"), obj);
 		}
 		catch (System.Exception v0)
@@ -81,43 +81,43 @@ public sealed partial class InheritanceInterpreters:java.lang.Object
 		global::java.lang.System.@out.println("    W      D   B  A     D A T A B A S E   Non sql(*)  Nordvale  copy right 2014 @  all  rights   reserved");
 		global::java.lang.System.@out.println("--------------------------------------------------------------------------------");
 		string ss = " ";
-		java.io.FileInputStream oj = null;
-		java.io.ObjectInputStream gojdj = null;
+		java.io.FileInputStream fileStream = null;
+		java.io.ObjectInputStream objectStream = null;
 		try
 		{
-			oj = (new java.io.FileInputStream(tablePath(str2, ".wdba")));
-			gojdj = (new java.io.ObjectInputStream(oj));
-			object ojd = gojdj.readObject();
-			ss = global::java.lang.Object.instancehelper_toString(ojd);
-			java.util.TreeSet ojl = (new java.util.TreeSet());
-			java.util.StringTokenizer strtok = (new java.util.StringTokenizer(global::java.lang.Object.instancehelper_toString(ojd)));
-			java.util.HashMap ght1 = (new java.util.HashMap());
+			fileStream = (new java.io.FileInputStream(tablePath(str2, ".wdba")));
+			objectStream = (new java.io.ObjectInputStream(fileStream));
+			object table = objectStream.readObject();
+			ss = global::java.lang.Object.instancehelper_toString(table);
+			java.util.TreeSet tableSet = (new java.util.TreeSet());
+			java.util.StringTokenizer strtok = (new java.util.StringTokenizer(global::java.lang.Object.instancehelper_toString(table)));
+			java.util.HashMap tokenMap = (new java.util.HashMap());
 			i1 = 0;
 			do
 			{
 				if (!strtok.hasMoreTokens())
 					break;
-				ght1.put(global::java.lang.Integer.valueOf(i1), strtok.nextToken());
+				tokenMap.put(global::java.lang.Integer.valueOf(i1), strtok.nextToken());
 				i1++;
 				global::java.lang.System.@out.println("");
 			}
 			while (true);
-			java.util.Set st = ght1.entrySet();
+			java.util.Set st = tokenMap.entrySet();
 			global::java.lang.System.@out.println("--------------------------------------------------------------------------------");
 			java.util.HashMap ht1 = (new java.util.HashMap());
 			int outpu = 0;
 			if (str1.Equals("SelectAll"))
 			{
-				java.util.Iterator iii = st.iterator();
+				java.util.Iterator entries = st.iterator();
 				do
 				{
-					if (!iii.hasNext())
+					if (!entries.hasNext())
 						break;
-					java.util.Map.Entry ennn = (java.util.Map.Entry)iii.next();
-					java.util.StringTokenizer uij = (new java.util.StringTokenizer(java.lang.Object.instancehelper_toString(ennn.getValue()), "{"));
-					string utyt = uij.nextToken();
-					java.util.StringTokenizer stt = (new java.util.StringTokenizer(utyt, "}"));
-					string strtok_2 = stt.nextToken();
+					java.util.Map.Entry entry = (java.util.Map.Entry)entries.next();
+					java.util.StringTokenizer beforeBrace = (new java.util.StringTokenizer(java.lang.Object.instancehelper_toString(entry.getValue()), "{"));
+					string head = beforeBrace.nextToken();
+					java.util.StringTokenizer beforeClose = (new java.util.StringTokenizer(head, "}"));
+					string strtok_2 = beforeClose.nextToken();
 					strtok_2 = strtok_2.Trim();
 					string str = strtok_2.Replace("=", " ");
 					string strtok_3 = str.Replace(",", " ");
@@ -172,7 +172,7 @@ public sealed partial class InheritanceInterpreters:java.lang.Object
 			{
 				global::java.lang.System.@out.println("--------------------------------------------------------------------------------");
 				java.util.TreeSet tree = new java.util.TreeSet();
-				java.util.StringTokenizer sortTok = (new java.util.StringTokenizer(java.lang.Object.instancehelper_toString(ojd)));
+				java.util.StringTokenizer sortTok = (new java.util.StringTokenizer(java.lang.Object.instancehelper_toString(table)));
 				while (sortTok.hasMoreTokens())
 					tree.add(sortTok.nextToken());
 				global::java.lang.System.@out.print((" "+tree));
@@ -181,9 +181,9 @@ public sealed partial class InheritanceInterpreters:java.lang.Object
 			else if (str1.Equals("EncryptData"))
 			{
 				global::java.lang.System.@out.println("--------------------------------------------------------------------------------");
-				ojl.add(java.lang.Object.instancehelper_toString(ojd));
-				global::java.lang.System.@out.print((" "+ojl));
-				Encrypt(ojl, str2);
+				tableSet.add(java.lang.Object.instancehelper_toString(table));
+				global::java.lang.System.@out.print((" "+tableSet));
+				Encrypt(tableSet, str2);
 				global::java.lang.System.@out.print("|");
 			}
 			else if (str1.Equals("Encrypt"))
@@ -198,18 +198,18 @@ public sealed partial class InheritanceInterpreters:java.lang.Object
 			}
 			else if (str1.Equals("DecryptData"))
 			{
-				ojl.add(java.lang.Object.instancehelper_toString(ojd));
-				Decrypt(str2, ojl);
+				tableSet.add(java.lang.Object.instancehelper_toString(table));
+				Decrypt(str2, tableSet);
 			}
 			else if (str1.Equals("Select"))
 			{
 				global::java.lang.System.@out.println("--------------------------------------------------------------------------------");
 				java.util.TreeSet tree1 = new java.util.TreeSet();
-				tree1.add(java.lang.Object.instancehelper_toString(ojd));
+				tree1.add(java.lang.Object.instancehelper_toString(table));
 				java.util.StringTokenizer strtok1 = (new java.util.StringTokenizer(tree1.toString(), "{"));
 				string strtok_1 = strtok1.nextToken();
-				java.util.StringTokenizer stt1 = (new java.util.StringTokenizer(strtok_1, "}"));
-				string strtok_2 = stt1.nextToken();
+				java.util.StringTokenizer beforeClose1 = (new java.util.StringTokenizer(strtok_1, "}"));
+				string strtok_2 = beforeClose1.nextToken();
 				strtok_2 = strtok_2.Trim();
 				string str = strtok_2.Replace("=", " ");
 				string strtok_3 = str.Replace(",", " ");
@@ -217,34 +217,34 @@ public sealed partial class InheritanceInterpreters:java.lang.Object
 				string strtok_5 = strtok_4.Replace("]", " ");
 				int row = java.lang.Integer.parseInt(str3);
 				java.util.StringTokenizer strtok2 = (new java.util.StringTokenizer(strtok_5));
-				java.util.HashMap ght11 = (new java.util.HashMap());
+				java.util.HashMap tokenMap1 = (new java.util.HashMap());
 				int out1 = 0;
 				do
 				{
 					if (!strtok2.hasMoreTokens())
 						break;
-					ght11.put(global::java.lang.Integer.valueOf(out1), strtok2.nextToken());
+					tokenMap1.put(global::java.lang.Integer.valueOf(out1), strtok2.nextToken());
 					out1++;
 				}
 				while (true);
-				java.util.Set st1 = ght11.entrySet();
-				java.util.Iterator iii1 = st1.iterator();
+				java.util.Set st1 = tokenMap1.entrySet();
+				java.util.Iterator entries1 = st1.iterator();
 				java.util.HashMap ht11 = (new java.util.HashMap());
 				int outpu1 = 0;
 				do
 				{
-					if (!iii1.hasNext())
+					if (!entries1.hasNext())
 						break;
-					java.util.Map.Entry ennn = (java.util.Map.Entry)iii1.next();
+					java.util.Map.Entry entry = (java.util.Map.Entry)entries1.next();
 					outpu1++;
-					ht11.put(global::java.lang.Integer.valueOf(outpu1), java.lang.Object.instancehelper_toString(ennn.getValue()));
+					ht11.put(global::java.lang.Integer.valueOf(outpu1), java.lang.Object.instancehelper_toString(entry.getValue()));
 				}
 				while (true);
 				global::java.lang.System.@out.println(java.lang.String.valueOf(ht11.get(global::java.lang.Integer.valueOf(row))));
 			}
 			else if (str1.Equals("SortReverse"))
 			{
-				java.util.StringTokenizer strtok3 = (new java.util.StringTokenizer(java.lang.Object.instancehelper_toString(ojd)));
+				java.util.StringTokenizer strtok3 = (new java.util.StringTokenizer(java.lang.Object.instancehelper_toString(table)));
 				java.util.HashMap ht11 = (new java.util.HashMap());
 				int outpu1 = 0;
 				do
@@ -262,16 +262,16 @@ public sealed partial class InheritanceInterpreters:java.lang.Object
 				global::java.lang.System.@out.println("--------------------------------------------------------------------------------");
 				java.util.HashMap ht2 = (new java.util.HashMap());
 				int row = 0;
-				java.util.Iterator iii1 = st1.iterator();
+				java.util.Iterator entries1 = st1.iterator();
 				do
 				{
-					if (!iii1.hasNext())
+					if (!entries1.hasNext())
 						break;
-					java.util.Map.Entry ennn = (java.util.Map.Entry)iii1.next();
-					java.util.StringTokenizer uij = (new java.util.StringTokenizer(java.lang.Object.instancehelper_toString(ennn.getValue()), "{"));
-					string utyt = uij.nextToken();
-					java.util.StringTokenizer stt = (new java.util.StringTokenizer(utyt, "}"));
-					string strtok_2 = stt.nextToken();
+					java.util.Map.Entry entry = (java.util.Map.Entry)entries1.next();
+					java.util.StringTokenizer beforeBrace = (new java.util.StringTokenizer(java.lang.Object.instancehelper_toString(entry.getValue()), "{"));
+					string head = beforeBrace.nextToken();
+					java.util.StringTokenizer beforeClose = (new java.util.StringTokenizer(head, "}"));
+					string strtok_2 = beforeClose.nextToken();
 					strtok_2 = strtok_2.Trim();
 					string str = strtok_2.Replace(",", " ");
 					string strtok_3 = str.Replace("[", " ");
@@ -294,8 +294,8 @@ public sealed partial class InheritanceInterpreters:java.lang.Object
 		{
 			try
 			{
-				if (gojdj != null) gojdj.close();
-				if (oj != null) oj.close();
+				if (objectStream != null) objectStream.close();
+				if (fileStream != null) fileStream.close();
 			}
 			catch (java.io.IOException io)
 			{
