@@ -36,21 +36,9 @@ public class SecureG : java.lang.Object
         [LineNumberTable(new byte[] { 159, 190, 230, 69, 108, 114, 223, 26, 131 })]
         public static string Decrypt(object obj)
 		{
-			string result2 = "";
-			try
-			{
-				StringEncrypter enc1 = new StringEncrypter(((object) obj).ToString());
-				result2 = enc1.decrypt(((object) obj).ToString());
-				java.lang.System.@out.println("result=" + result2);
-			}
-			catch (global::System.Exception ex2)
-			{
-				if (ByteCodeHelper.MapException<java.lang.Exception>(ex2, ByteCodeHelper.MapFlags.NoRemapping) == null)
-				{
-					throw;
-				}
-				throw;
-			}
+			StringEncrypter enc1 = new StringEncrypter(((object) obj).ToString());
+			string result2 = enc1.decrypt(((object) obj).ToString());
+			java.lang.System.@out.println("result=" + result2);
 			return result2;
 		}
 
@@ -116,20 +104,8 @@ public class SecureG : java.lang.Object
 				Sheet sheet2 = workbook2.getSheet(i);
 				Cell cell1 = sheet2.getCell(1, 5);
 				workbook2.close();
-				string result3 = "";
-				try
-				{
-					StringEncrypter enc2 = new StringEncrypter(((object) obj).ToString());
-					result3 = enc2.decrypt(((object)cell1.getContents()).ToString());
-				}
-				catch (global::System.Exception ex2)
-				{
-					if (ByteCodeHelper.MapException<java.lang.Exception>(ex2, ByteCodeHelper.MapFlags.NoRemapping) == null)
-					{
-						throw;
-					}
-					throw;
-				}
+				StringEncrypter enc2 = new StringEncrypter(((object) obj).ToString());
+				string result3 = enc2.decrypt(((object)cell1.getContents()).ToString());
 				java.lang.System.@out.println("<td>" + result3 + "<td>");
 				java.lang.System.@out.println("</table>");
 			}

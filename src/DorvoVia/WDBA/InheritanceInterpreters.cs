@@ -134,40 +134,36 @@ public sealed partial class InheritanceInterpreters:java.lang.Object
 				}
 			}else if (str1.Equals("Insert"))
 			{
-				try
+				java.util.ArrayList an1 = (new java.util.ArrayList());
+				java.util.ArrayList an2 = (new java.util.ArrayList());
+				new java.io.BufferedReader((new java.io.InputStreamReader(global::java.lang.System.@in)));
+				new java.io.BufferedReader((new java.io.InputStreamReader(global::java.lang.System.@in)));
+				new java.io.BufferedReader((new java.io.InputStreamReader(global::java.lang.System.@in)));
+				new java.io.BufferedReader((new java.io.InputStreamReader(global::java.lang.System.@in)));
+				new java.io.BufferedReader((new java.io.InputStreamReader(global::java.lang.System.@in)));
+				if (console != null) console.printf("Table name:", new object[0]);
+				string tn1 = str2;
+				int get = ll1.size()-1;
+				if (console != null) console.printf(("columns="+get), new object[0]);
+				for(int st1 = 0; st1 <= get; st1++)
 				{
-					java.util.ArrayList an1 = (new java.util.ArrayList());
-					java.util.ArrayList an2 = (new java.util.ArrayList());
-					new java.io.BufferedReader((new java.io.InputStreamReader(global::java.lang.System.@in)));
-					new java.io.BufferedReader((new java.io.InputStreamReader(global::java.lang.System.@in)));
-					new java.io.BufferedReader((new java.io.InputStreamReader(global::java.lang.System.@in)));
-					new java.io.BufferedReader((new java.io.InputStreamReader(global::java.lang.System.@in)));
-					new java.io.BufferedReader((new java.io.InputStreamReader(global::java.lang.System.@in)));
-					if (console != null) console.printf("Table name:", new object[0]);
-					string tn1 = str2;
-					int get = ll1.size()-1;
-					if (console != null) console.printf(("columns="+get), new object[0]);
-					for(int st1 = 0; st1 <= get; st1++)
-					{
-						if (console != null) console.printf("Column name:", new object[0]);
-						string s1 = java.lang.Object.instancehelper_toString(ll1.get(st1));
-						ty++;
-						an1.add(s1);
-					}
-					int locVal = ll2.size()-1;
-					if (console != null) console.printf(("values?:"+locVal), new object[0]);
-					for(int lc2 = 0; lc2 <= locVal; lc2++)
-					{
-						if (console != null) console.printf("VALUE:", new object[0]);
-						string v1 = java.lang.Object.instancehelper_toString(ll2.get(lc2));
-						an2.add(v1);
-					}
-					java.util.ArrayList era = (new java.util.ArrayList());
-					era.add(an1);
-					era.add(an2);
-					add(era, tn1);
+					if (console != null) console.printf("Column name:", new object[0]);
+					string s1 = java.lang.Object.instancehelper_toString(ll1.get(st1));
+					ty++;
+					an1.add(s1);
 				}
-				catch (System.Exception) { throw; }
+				int locVal = ll2.size()-1;
+				if (console != null) console.printf(("values?:"+locVal), new object[0]);
+				for(int lc2 = 0; lc2 <= locVal; lc2++)
+				{
+					if (console != null) console.printf("VALUE:", new object[0]);
+					string v1 = java.lang.Object.instancehelper_toString(ll2.get(lc2));
+					an2.add(v1);
+				}
+				java.util.ArrayList era = (new java.util.ArrayList());
+				era.add(an1);
+				era.add(an2);
+				add(era, tn1);
 			}else if (str1.Equals("Sort"))
 			{
 				global::java.lang.System.@out.println("--------------------------------------------------------------------------------");
