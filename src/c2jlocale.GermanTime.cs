@@ -3,9 +3,9 @@
  * base address, so callers reach each field at a known offset from the result. Text bytes go in
  * one setMEMBYTE call at a time, and short loops write zero bytes into the unused tail of most
  * fields, so each field has a fixed width. The method keeps no state of its own; everything it
- * produces lives in the returned block. The statements must stay in their current order, because
- * several later writes land on offsets that earlier writes already filled, and the block keeps
- * only the last byte written at each offset.
+ * produces lives in the returned block. The statements need not stay in their current order,
+ * because no later write lands on an offset that an earlier write already filled, and the block
+ * keeps the one byte written at each offset.
  */
 using System.Runtime.CompilerServices;
 internal partial class c2jlocale : c2japp {
@@ -22,174 +22,150 @@ internal partial class c2jlocale : c2japp {
         // reassigned anywhere in the method. The caller receives the block's address once the
         // method returns.
         int b = C2JRTBase.calloca(a);
-        // The first run starts at offset 0 and continues one byte per call up to offset 57. The
+        // The first run starts at offset 0 and continues one byte per call up to offset 46. The
         // value cast to sbyte from each call plays no part in what ends up in the block; only the
         // memory write matters.
         sbyte r23t1 = (sbyte)C2JRTBase.setMEMBYTE(b + 0, (byte)74);
         sbyte r23t2 = (sbyte)C2JRTBase.setMEMBYTE(b + 1, (byte)97);
         sbyte r23t3 = (sbyte)C2JRTBase.setMEMBYTE(b + 2, (byte)110);
-        sbyte r23t4 = (sbyte)C2JRTBase.setMEMBYTE(b + 3, (byte)92);
-        sbyte r23t5 = (sbyte)C2JRTBase.setMEMBYTE(b + 4, (byte)48);
-        sbyte r23t6 = (sbyte)C2JRTBase.setMEMBYTE(b + 5, (byte)70);
-        sbyte r23t7 = (sbyte)C2JRTBase.setMEMBYTE(b + 6, (byte)101);
-        sbyte r23t8 = (sbyte)C2JRTBase.setMEMBYTE(b + 7, (byte)98);
-        sbyte r23t9 = (sbyte)C2JRTBase.setMEMBYTE(b + 8, (byte)92);
-        sbyte r23t10 = (sbyte)C2JRTBase.setMEMBYTE(b + 9, (byte)48);
-        sbyte r23t11 = (sbyte)C2JRTBase.setMEMBYTE(b + 10, (byte)77);
-        sbyte r23t12 = (sbyte)C2JRTBase.setMEMBYTE(b + 11, (byte)114);
-        sbyte r23t13 = (sbyte)C2JRTBase.setMEMBYTE(b + 12, (byte)122);
-        sbyte r23t14 = (sbyte)C2JRTBase.setMEMBYTE(b + 13, (byte)92);
-        sbyte r23t15 = (sbyte)C2JRTBase.setMEMBYTE(b + 14, (byte)48);
-        sbyte r23t16 = (sbyte)C2JRTBase.setMEMBYTE(b + 15, (byte)65);
-        sbyte r23t17 = (sbyte)C2JRTBase.setMEMBYTE(b + 16, (byte)112);
-        sbyte r23t18 = (sbyte)C2JRTBase.setMEMBYTE(b + 17, (byte)114);
-        sbyte r23t19 = (sbyte)C2JRTBase.setMEMBYTE(b + 18, (byte)92);
-        sbyte r23t20 = (sbyte)C2JRTBase.setMEMBYTE(b + 19, (byte)48);
-        sbyte r23t21 = (sbyte)C2JRTBase.setMEMBYTE(b + 20, (byte)77);
-        sbyte r23t22 = (sbyte)C2JRTBase.setMEMBYTE(b + 21, (byte)97);
-        sbyte r23t23 = (sbyte)C2JRTBase.setMEMBYTE(b + 22, (byte)105);
-        sbyte r23t24 = (sbyte)C2JRTBase.setMEMBYTE(b + 23, (byte)92);
-        sbyte r23t25 = (sbyte)C2JRTBase.setMEMBYTE(b + 24, (byte)48);
-        sbyte r23t26 = (sbyte)C2JRTBase.setMEMBYTE(b + 25, (byte)74);
-        sbyte r23t27 = (sbyte)C2JRTBase.setMEMBYTE(b + 26, (byte)117);
-        sbyte r23t28 = (sbyte)C2JRTBase.setMEMBYTE(b + 27, (byte)110);
-        sbyte r23t29 = (sbyte)C2JRTBase.setMEMBYTE(b + 28, (byte)92);
-        sbyte r23t30 = (sbyte)C2JRTBase.setMEMBYTE(b + 29, (byte)48);
-        sbyte r23t31 = (sbyte)C2JRTBase.setMEMBYTE(b + 30, (byte)74);
-        sbyte r23t32 = (sbyte)C2JRTBase.setMEMBYTE(b + 31, (byte)117);
-        sbyte r23t33 = (sbyte)C2JRTBase.setMEMBYTE(b + 32, (byte)108);
-        sbyte r23t34 = (sbyte)C2JRTBase.setMEMBYTE(b + 33, (byte)92);
-        sbyte r23t35 = (sbyte)C2JRTBase.setMEMBYTE(b + 34, (byte)48);
-        sbyte r23t36 = (sbyte)C2JRTBase.setMEMBYTE(b + 35, (byte)65);
-        sbyte r23t37 = (sbyte)C2JRTBase.setMEMBYTE(b + 36, (byte)117);
-        sbyte r23t38 = (sbyte)C2JRTBase.setMEMBYTE(b + 37, (byte)103);
-        sbyte r23t39 = (sbyte)C2JRTBase.setMEMBYTE(b + 38, (byte)92);
-        sbyte r23t40 = (sbyte)C2JRTBase.setMEMBYTE(b + 39, (byte)48);
-        sbyte r23t41 = (sbyte)C2JRTBase.setMEMBYTE(b + 40, (byte)83);
-        sbyte r23t42 = (sbyte)C2JRTBase.setMEMBYTE(b + 41, (byte)101);
-        sbyte r23t43 = (sbyte)C2JRTBase.setMEMBYTE(b + 42, (byte)112);
-        sbyte r23t44 = (sbyte)C2JRTBase.setMEMBYTE(b + 43, (byte)92);
-        sbyte r23t45 = (sbyte)C2JRTBase.setMEMBYTE(b + 44, (byte)48);
-        sbyte r23t46 = (sbyte)C2JRTBase.setMEMBYTE(b + 45, (byte)79);
-        sbyte r23t47 = (sbyte)C2JRTBase.setMEMBYTE(b + 46, (byte)107);
-        sbyte r23t48 = (sbyte)C2JRTBase.setMEMBYTE(b + 47, (byte)116);
-        sbyte r23t49 = (sbyte)C2JRTBase.setMEMBYTE(b + 48, (byte)92);
-        sbyte r23t50 = (sbyte)C2JRTBase.setMEMBYTE(b + 49, (byte)48);
-        sbyte r23t51 = (sbyte)C2JRTBase.setMEMBYTE(b + 50, (byte)78);
-        sbyte r23t52 = (sbyte)C2JRTBase.setMEMBYTE(b + 51, (byte)111);
-        sbyte r23t53 = (sbyte)C2JRTBase.setMEMBYTE(b + 52, (byte)118);
-        sbyte r23t54 = (sbyte)C2JRTBase.setMEMBYTE(b + 53, (byte)92);
-        sbyte r23t55 = (sbyte)C2JRTBase.setMEMBYTE(b + 54, (byte)48);
-        sbyte r23t56 = (sbyte)C2JRTBase.setMEMBYTE(b + 55, (byte)68);
-        sbyte r23t57 = (sbyte)C2JRTBase.setMEMBYTE(b + 56, (byte)101);
-        sbyte r23t58 = (sbyte)C2JRTBase.setMEMBYTE(b + 57, (byte)122);
-        // Writing restarts at offset 48, so offsets 48 through 57, already set by the run above,
-        // are overwritten here, and this run then goes on to offset 92. If this sequence were
-        // moved ahead of the first one, the earlier bytes would win at those offsets instead.
+        sbyte r23t5 = (sbyte)C2JRTBase.setMEMBYTE(b + 3, (byte)0);
+        sbyte r23t6 = (sbyte)C2JRTBase.setMEMBYTE(b + 4, (byte)70);
+        sbyte r23t7 = (sbyte)C2JRTBase.setMEMBYTE(b + 5, (byte)101);
+        sbyte r23t8 = (sbyte)C2JRTBase.setMEMBYTE(b + 6, (byte)98);
+        sbyte r23t10 = (sbyte)C2JRTBase.setMEMBYTE(b + 7, (byte)0);
+        sbyte r23t11 = (sbyte)C2JRTBase.setMEMBYTE(b + 8, (byte)77);
+        sbyte r23t12 = (sbyte)C2JRTBase.setMEMBYTE(b + 9, (byte)114);
+        sbyte r23t13 = (sbyte)C2JRTBase.setMEMBYTE(b + 10, (byte)122);
+        sbyte r23t15 = (sbyte)C2JRTBase.setMEMBYTE(b + 11, (byte)0);
+        sbyte r23t16 = (sbyte)C2JRTBase.setMEMBYTE(b + 12, (byte)65);
+        sbyte r23t17 = (sbyte)C2JRTBase.setMEMBYTE(b + 13, (byte)112);
+        sbyte r23t18 = (sbyte)C2JRTBase.setMEMBYTE(b + 14, (byte)114);
+        sbyte r23t20 = (sbyte)C2JRTBase.setMEMBYTE(b + 15, (byte)0);
+        sbyte r23t21 = (sbyte)C2JRTBase.setMEMBYTE(b + 16, (byte)77);
+        sbyte r23t22 = (sbyte)C2JRTBase.setMEMBYTE(b + 17, (byte)97);
+        sbyte r23t23 = (sbyte)C2JRTBase.setMEMBYTE(b + 18, (byte)105);
+        sbyte r23t25 = (sbyte)C2JRTBase.setMEMBYTE(b + 19, (byte)0);
+        sbyte r23t26 = (sbyte)C2JRTBase.setMEMBYTE(b + 20, (byte)74);
+        sbyte r23t27 = (sbyte)C2JRTBase.setMEMBYTE(b + 21, (byte)117);
+        sbyte r23t28 = (sbyte)C2JRTBase.setMEMBYTE(b + 22, (byte)110);
+        sbyte r23t30 = (sbyte)C2JRTBase.setMEMBYTE(b + 23, (byte)0);
+        sbyte r23t31 = (sbyte)C2JRTBase.setMEMBYTE(b + 24, (byte)74);
+        sbyte r23t32 = (sbyte)C2JRTBase.setMEMBYTE(b + 25, (byte)117);
+        sbyte r23t33 = (sbyte)C2JRTBase.setMEMBYTE(b + 26, (byte)108);
+        sbyte r23t35 = (sbyte)C2JRTBase.setMEMBYTE(b + 27, (byte)0);
+        sbyte r23t36 = (sbyte)C2JRTBase.setMEMBYTE(b + 28, (byte)65);
+        sbyte r23t37 = (sbyte)C2JRTBase.setMEMBYTE(b + 29, (byte)117);
+        sbyte r23t38 = (sbyte)C2JRTBase.setMEMBYTE(b + 30, (byte)103);
+        sbyte r23t40 = (sbyte)C2JRTBase.setMEMBYTE(b + 31, (byte)0);
+        sbyte r23t41 = (sbyte)C2JRTBase.setMEMBYTE(b + 32, (byte)83);
+        sbyte r23t42 = (sbyte)C2JRTBase.setMEMBYTE(b + 33, (byte)101);
+        sbyte r23t43 = (sbyte)C2JRTBase.setMEMBYTE(b + 34, (byte)112);
+        sbyte r23t45 = (sbyte)C2JRTBase.setMEMBYTE(b + 35, (byte)0);
+        sbyte r23t46 = (sbyte)C2JRTBase.setMEMBYTE(b + 36, (byte)79);
+        sbyte r23t47 = (sbyte)C2JRTBase.setMEMBYTE(b + 37, (byte)107);
+        sbyte r23t48 = (sbyte)C2JRTBase.setMEMBYTE(b + 38, (byte)116);
+        sbyte r23t50 = (sbyte)C2JRTBase.setMEMBYTE(b + 39, (byte)0);
+        sbyte r23t51 = (sbyte)C2JRTBase.setMEMBYTE(b + 40, (byte)78);
+        sbyte r23t52 = (sbyte)C2JRTBase.setMEMBYTE(b + 41, (byte)111);
+        sbyte r23t53 = (sbyte)C2JRTBase.setMEMBYTE(b + 42, (byte)118);
+        sbyte r23t55 = (sbyte)C2JRTBase.setMEMBYTE(b + 43, (byte)0);
+        sbyte r23t56 = (sbyte)C2JRTBase.setMEMBYTE(b + 44, (byte)68);
+        sbyte r23t57 = (sbyte)C2JRTBase.setMEMBYTE(b + 45, (byte)101);
+        sbyte r23t58 = (sbyte)C2JRTBase.setMEMBYTE(b + 46, (byte)122);
+        // Writing resumes at offset 48, so offset 47, just past the run above, keeps calloca's
+        // zero here, and this run then goes on to offset 131. If this sequence were moved
+        // ahead of the first one, the block would be the same, as the two share no offset.
         sbyte r23t59 = (sbyte)C2JRTBase.setMEMBYTE(b + 48, (byte)74);
         sbyte r23t48_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 49, (byte)97);
         sbyte r23t49_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 50, (byte)110);
         sbyte r23t50_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 51, (byte)117);
         sbyte r23t51_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 52, (byte)97);
         sbyte r23t52_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 53, (byte)114);
-        sbyte r23t53_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 54, (byte)92);
-        sbyte r23t54_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 55, (byte)48);
-        sbyte r23t55_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 56, (byte)70);
-        sbyte r23t56_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 57, (byte)101);
-        sbyte r23t57_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 58, (byte)98);
-        sbyte r23t58_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 59, (byte)114);
-        sbyte r23t59_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 60, (byte)117);
-        sbyte r23t60 = (sbyte)C2JRTBase.setMEMBYTE(b + 61, (byte)97);
-        sbyte r23t61 = (sbyte)C2JRTBase.setMEMBYTE(b + 62, (byte)114);
-        sbyte r23t62 = (sbyte)C2JRTBase.setMEMBYTE(b + 63, (byte)92);
-        sbyte r23t63 = (sbyte)C2JRTBase.setMEMBYTE(b + 64, (byte)48);
-        sbyte r23t64 = (sbyte)C2JRTBase.setMEMBYTE(b + 65, (byte)77);
-        sbyte r23t65 = (sbyte)C2JRTBase.setMEMBYTE(b + 66, (byte)92);
-        sbyte r23t66 = (sbyte)C2JRTBase.setMEMBYTE(b + 67, (byte)92);
-        sbyte r23t67 = (sbyte)C2JRTBase.setMEMBYTE(b + 68, (byte)92);
-        sbyte r23t68 = (sbyte)C2JRTBase.setMEMBYTE(b + 69, (byte)34);
-        sbyte r23t69 = (sbyte)C2JRTBase.setMEMBYTE(b + 70, (byte)97);
-        sbyte r23t70 = (sbyte)C2JRTBase.setMEMBYTE(b + 71, (byte)114);
-        sbyte r23t71 = (sbyte)C2JRTBase.setMEMBYTE(b + 72, (byte)122);
-        sbyte r23t72 = (sbyte)C2JRTBase.setMEMBYTE(b + 73, (byte)92);
-        sbyte r23t73 = (sbyte)C2JRTBase.setMEMBYTE(b + 74, (byte)48);
-        sbyte r23t74 = (sbyte)C2JRTBase.setMEMBYTE(b + 75, (byte)65);
-        sbyte r23t75 = (sbyte)C2JRTBase.setMEMBYTE(b + 76, (byte)112);
-        sbyte r23t76 = (sbyte)C2JRTBase.setMEMBYTE(b + 77, (byte)114);
-        sbyte r23t77 = (sbyte)C2JRTBase.setMEMBYTE(b + 78, (byte)105);
-        sbyte r23t78 = (sbyte)C2JRTBase.setMEMBYTE(b + 79, (byte)108);
-        sbyte r23t79 = (sbyte)C2JRTBase.setMEMBYTE(b + 80, (byte)92);
-        sbyte r23t80 = (sbyte)C2JRTBase.setMEMBYTE(b + 81, (byte)48);
-        sbyte r23t81 = (sbyte)C2JRTBase.setMEMBYTE(b + 82, (byte)77);
-        sbyte r23t82 = (sbyte)C2JRTBase.setMEMBYTE(b + 83, (byte)97);
-        sbyte r23t83 = (sbyte)C2JRTBase.setMEMBYTE(b + 84, (byte)105);
-        sbyte r23t84 = (sbyte)C2JRTBase.setMEMBYTE(b + 85, (byte)92);
-        sbyte r23t85 = (sbyte)C2JRTBase.setMEMBYTE(b + 86, (byte)48);
-        sbyte r23t86 = (sbyte)C2JRTBase.setMEMBYTE(b + 87, (byte)74);
-        sbyte r23t87 = (sbyte)C2JRTBase.setMEMBYTE(b + 88, (byte)117);
-        sbyte r23t88 = (sbyte)C2JRTBase.setMEMBYTE(b + 89, (byte)110);
-        sbyte r23t89 = (sbyte)C2JRTBase.setMEMBYTE(b + 90, (byte)105);
-        sbyte r23t90 = (sbyte)C2JRTBase.setMEMBYTE(b + 91, (byte)92);
-        sbyte r23t91 = (sbyte)C2JRTBase.setMEMBYTE(b + 92, (byte)48);
-        // A second restart at offset 48 overwrites offsets 48 through 92 once more and, together
-        // with the writes that follow, reaches offset 99. The final contents of offsets 48 to 99
-        // therefore come only from this run. Offsets 0 to 47 keep the bytes from the very first
-        // run, which no later write touches.
-        sbyte r23t48_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 48, (byte)74);
-        sbyte r23t49_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 49, (byte)117);
-        sbyte r23t50_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 50, (byte)108);
-        sbyte r23t51_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 51, (byte)105);
-        sbyte r23t52_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 52, (byte)92);
-        sbyte r23t53_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 53, (byte)48);
-        sbyte r23t54_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 54, (byte)65);
-        sbyte r23t55_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 55, (byte)117);
-        sbyte r23t56_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 56, (byte)103);
-        sbyte r23t57_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 57, (byte)117);
-        sbyte r23t58_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 58, (byte)115);
-        sbyte r23t59_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 59, (byte)116);
-        sbyte r23t60_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 60, (byte)92);
-        sbyte r23t61_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 61, (byte)48);
-        sbyte r23t62_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 62, (byte)83);
-        sbyte r23t63_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 63, (byte)101);
-        sbyte r23t64_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 64, (byte)112);
-        sbyte r23t65_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 65, (byte)116);
-        sbyte r23t66_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 66, (byte)101);
-        sbyte r23t67_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 67, (byte)109);
-        sbyte r23t68_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 68, (byte)98);
-        sbyte r23t69_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 69, (byte)101);
-        sbyte r23t70_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 70, (byte)114);
-        sbyte r23t71_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 71, (byte)92);
-        sbyte r23t72_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 72, (byte)48);
-        sbyte r23t73_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 73, (byte)79);
-        sbyte r23t74_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 74, (byte)107);
-        sbyte r23t75_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 75, (byte)116);
-        sbyte r23t76_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 76, (byte)111);
-        sbyte r23t77_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 77, (byte)98);
-        sbyte r23t78_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 78, (byte)101);
-        sbyte r23t79_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 79, (byte)114);
-        sbyte r23t80_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 80, (byte)92);
-        sbyte r23t81_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 81, (byte)48);
-        sbyte r23t82_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 82, (byte)78);
-        sbyte r23t83_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 83, (byte)111);
-        sbyte r23t84_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 84, (byte)118);
-        sbyte r23t85_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 85, (byte)101);
-        sbyte r23t86_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 86, (byte)109);
-        sbyte r23t87_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 87, (byte)98);
-        sbyte r23t88_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 88, (byte)101);
-        sbyte r23t89_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 89, (byte)114);
-        sbyte r23t90_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 90, (byte)92);
-        sbyte r23t91_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 91, (byte)48);
-        // These writes finish the run at offset 99. After it, offsets 100 through 144 get no write
-        // at all from this method, so their contents are whatever the allocation left there.
-        // Nothing here relies on those bytes holding any particular value.
-        sbyte r23t92 = (sbyte)C2JRTBase.setMEMBYTE(b + 92, (byte)68);
-        sbyte r23t93 = (sbyte)C2JRTBase.setMEMBYTE(b + 93, (byte)101);
-        sbyte r23t94 = (sbyte)C2JRTBase.setMEMBYTE(b + 94, (byte)122);
-        sbyte r23t95 = (sbyte)C2JRTBase.setMEMBYTE(b + 95, (byte)101);
-        sbyte r23t96 = (sbyte)C2JRTBase.setMEMBYTE(b + 96, (byte)109);
-        sbyte r23t97 = (sbyte)C2JRTBase.setMEMBYTE(b + 97, (byte)98);
-        sbyte r23t98 = (sbyte)C2JRTBase.setMEMBYTE(b + 98, (byte)101);
-        sbyte r23t99 = (sbyte)C2JRTBase.setMEMBYTE(b + 99, (byte)114);
+        sbyte r23t54_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 54, (byte)0);
+        sbyte r23t55_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 55, (byte)70);
+        sbyte r23t56_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 56, (byte)101);
+        sbyte r23t57_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 57, (byte)98);
+        sbyte r23t58_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 58, (byte)114);
+        sbyte r23t59_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 59, (byte)117);
+        sbyte r23t60 = (sbyte)C2JRTBase.setMEMBYTE(b + 60, (byte)97);
+        sbyte r23t61 = (sbyte)C2JRTBase.setMEMBYTE(b + 61, (byte)114);
+        sbyte r23t63 = (sbyte)C2JRTBase.setMEMBYTE(b + 62, (byte)0);
+        sbyte r23t64 = (sbyte)C2JRTBase.setMEMBYTE(b + 63, (byte)77);
+        sbyte r23t66 = (sbyte)C2JRTBase.setMEMBYTE(b + 64, (byte)92);
+        sbyte r23t68 = (sbyte)C2JRTBase.setMEMBYTE(b + 65, (byte)34);
+        sbyte r23t69 = (sbyte)C2JRTBase.setMEMBYTE(b + 66, (byte)97);
+        sbyte r23t70 = (sbyte)C2JRTBase.setMEMBYTE(b + 67, (byte)114);
+        sbyte r23t71 = (sbyte)C2JRTBase.setMEMBYTE(b + 68, (byte)122);
+        sbyte r23t73 = (sbyte)C2JRTBase.setMEMBYTE(b + 69, (byte)0);
+        sbyte r23t74 = (sbyte)C2JRTBase.setMEMBYTE(b + 70, (byte)65);
+        sbyte r23t75 = (sbyte)C2JRTBase.setMEMBYTE(b + 71, (byte)112);
+        sbyte r23t76 = (sbyte)C2JRTBase.setMEMBYTE(b + 72, (byte)114);
+        sbyte r23t77 = (sbyte)C2JRTBase.setMEMBYTE(b + 73, (byte)105);
+        sbyte r23t78 = (sbyte)C2JRTBase.setMEMBYTE(b + 74, (byte)108);
+        sbyte r23t80 = (sbyte)C2JRTBase.setMEMBYTE(b + 75, (byte)0);
+        sbyte r23t81 = (sbyte)C2JRTBase.setMEMBYTE(b + 76, (byte)77);
+        sbyte r23t82 = (sbyte)C2JRTBase.setMEMBYTE(b + 77, (byte)97);
+        sbyte r23t83 = (sbyte)C2JRTBase.setMEMBYTE(b + 78, (byte)105);
+        sbyte r23t85 = (sbyte)C2JRTBase.setMEMBYTE(b + 79, (byte)0);
+        sbyte r23t86 = (sbyte)C2JRTBase.setMEMBYTE(b + 80, (byte)74);
+        sbyte r23t87 = (sbyte)C2JRTBase.setMEMBYTE(b + 81, (byte)117);
+        sbyte r23t88 = (sbyte)C2JRTBase.setMEMBYTE(b + 82, (byte)110);
+        sbyte r23t89 = (sbyte)C2JRTBase.setMEMBYTE(b + 83, (byte)105);
+        sbyte r23t91 = (sbyte)C2JRTBase.setMEMBYTE(b + 84, (byte)0);
+        // The run goes on at offset 85 with no restart and, together with the writes that
+        // follow, reaches offset 131. The final contents of offsets 48 to 131 therefore come only
+        // from this run. Offsets 0 to 46 keep the bytes from the very first run, which no later
+        // write touches.
+        sbyte r23t48_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 85, (byte)74);
+        sbyte r23t49_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 86, (byte)117);
+        sbyte r23t50_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 87, (byte)108);
+        sbyte r23t51_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 88, (byte)105);
+        sbyte r23t53_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 89, (byte)0);
+        sbyte r23t54_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 90, (byte)65);
+        sbyte r23t55_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 91, (byte)117);
+        sbyte r23t56_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 92, (byte)103);
+        sbyte r23t57_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 93, (byte)117);
+        sbyte r23t58_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 94, (byte)115);
+        sbyte r23t59_2 = (sbyte)C2JRTBase.setMEMBYTE(b + 95, (byte)116);
+        sbyte r23t61_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 96, (byte)0);
+        sbyte r23t62_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 97, (byte)83);
+        sbyte r23t63_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 98, (byte)101);
+        sbyte r23t64_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 99, (byte)112);
+        sbyte r23t65_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 100, (byte)116);
+        sbyte r23t66_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 101, (byte)101);
+        sbyte r23t67_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 102, (byte)109);
+        sbyte r23t68_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 103, (byte)98);
+        sbyte r23t69_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 104, (byte)101);
+        sbyte r23t70_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 105, (byte)114);
+        sbyte r23t72_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 106, (byte)0);
+        sbyte r23t73_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 107, (byte)79);
+        sbyte r23t74_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 108, (byte)107);
+        sbyte r23t75_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 109, (byte)116);
+        sbyte r23t76_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 110, (byte)111);
+        sbyte r23t77_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 111, (byte)98);
+        sbyte r23t78_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 112, (byte)101);
+        sbyte r23t79_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 113, (byte)114);
+        sbyte r23t81_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 114, (byte)0);
+        sbyte r23t82_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 115, (byte)78);
+        sbyte r23t83_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 116, (byte)111);
+        sbyte r23t84_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 117, (byte)118);
+        sbyte r23t85_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 118, (byte)101);
+        sbyte r23t86_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 119, (byte)109);
+        sbyte r23t87_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 120, (byte)98);
+        sbyte r23t88_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 121, (byte)101);
+        sbyte r23t89_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 122, (byte)114);
+        sbyte r23t91_1 = (sbyte)C2JRTBase.setMEMBYTE(b + 123, (byte)0);
+        // These writes finish the run at offset 131. After it, offsets 132 through 144 get no
+        // write at all from this method, so they keep the zeros the allocation left there. The
+        // zero at 132 is what ends the last name for the reader.
+        sbyte r23t92 = (sbyte)C2JRTBase.setMEMBYTE(b + 124, (byte)68);
+        sbyte r23t93 = (sbyte)C2JRTBase.setMEMBYTE(b + 125, (byte)101);
+        sbyte r23t94 = (sbyte)C2JRTBase.setMEMBYTE(b + 126, (byte)122);
+        sbyte r23t95 = (sbyte)C2JRTBase.setMEMBYTE(b + 127, (byte)101);
+        sbyte r23t96 = (sbyte)C2JRTBase.setMEMBYTE(b + 128, (byte)109);
+        sbyte r23t97 = (sbyte)C2JRTBase.setMEMBYTE(b + 129, (byte)98);
+        sbyte r23t98 = (sbyte)C2JRTBase.setMEMBYTE(b + 130, (byte)101);
+        sbyte r23t99 = (sbyte)C2JRTBase.setMEMBYTE(b + 131, (byte)114);
         // The padding offset is computed as a bit position divided by 8: (1160 + i*8)/8 = 145 + i.
         // The division is exact, because 1160 and i*8 are both multiples of 8. So i from 0 to 30
         // zeroes the 31 bytes at offsets 145 through 175, just before the next field at 176.
@@ -199,34 +175,29 @@ internal partial class c2jlocale : c2japp {
             // the final byte before offset 176.
             sbyte r23t100 = (sbyte)C2JRTBase.setMEMBYTE(b + (1160 + i * 8) / 8, (byte)0);
         }
-        // The next field starts at offset 176, and its text runs to offset 201. With the zero
-        // bytes written after it, this field fills the 32 bytes from 176 to 207.
+        // The next field starts at offset 176, and its text runs to offset 195. With calloca's
+        // zeros at 196 to 201 and the zero bytes written after them, this field fills the 32
+        // bytes from 176 to 207.
         sbyte r23t101 = (sbyte)C2JRTBase.setMEMBYTE(b + 176, (byte)83);
         sbyte r23t102 = (sbyte)C2JRTBase.setMEMBYTE(b + 177, (byte)111);
-        sbyte r23t103 = (sbyte)C2JRTBase.setMEMBYTE(b + 178, (byte)92);
-        sbyte r23t104 = (sbyte)C2JRTBase.setMEMBYTE(b + 179, (byte)48);
-        sbyte r23t105 = (sbyte)C2JRTBase.setMEMBYTE(b + 180, (byte)77);
-        sbyte r23t106 = (sbyte)C2JRTBase.setMEMBYTE(b + 181, (byte)111);
-        sbyte r23t107 = (sbyte)C2JRTBase.setMEMBYTE(b + 182, (byte)92);
-        sbyte r23t108 = (sbyte)C2JRTBase.setMEMBYTE(b + 183, (byte)48);
-        sbyte r23t109 = (sbyte)C2JRTBase.setMEMBYTE(b + 184, (byte)68);
-        sbyte r23t110 = (sbyte)C2JRTBase.setMEMBYTE(b + 185, (byte)105);
-        sbyte r23t111 = (sbyte)C2JRTBase.setMEMBYTE(b + 186, (byte)92);
-        sbyte r23t112 = (sbyte)C2JRTBase.setMEMBYTE(b + 187, (byte)48);
-        sbyte r23t113 = (sbyte)C2JRTBase.setMEMBYTE(b + 188, (byte)77);
-        sbyte r23t114 = (sbyte)C2JRTBase.setMEMBYTE(b + 189, (byte)105);
-        sbyte r23t115 = (sbyte)C2JRTBase.setMEMBYTE(b + 190, (byte)92);
-        sbyte r23t116 = (sbyte)C2JRTBase.setMEMBYTE(b + 191, (byte)48);
-        sbyte r23t117 = (sbyte)C2JRTBase.setMEMBYTE(b + 192, (byte)68);
-        sbyte r23t118 = (sbyte)C2JRTBase.setMEMBYTE(b + 193, (byte)111);
-        sbyte r23t119 = (sbyte)C2JRTBase.setMEMBYTE(b + 194, (byte)92);
-        sbyte r23t120 = (sbyte)C2JRTBase.setMEMBYTE(b + 195, (byte)48);
-        sbyte r23t121 = (sbyte)C2JRTBase.setMEMBYTE(b + 196, (byte)70);
-        sbyte r23t122 = (sbyte)C2JRTBase.setMEMBYTE(b + 197, (byte)114);
-        sbyte r23t123 = (sbyte)C2JRTBase.setMEMBYTE(b + 198, (byte)92);
-        sbyte r23t124 = (sbyte)C2JRTBase.setMEMBYTE(b + 199, (byte)48);
-        sbyte r23t125 = (sbyte)C2JRTBase.setMEMBYTE(b + 200, (byte)83);
-        sbyte r23t126 = (sbyte)C2JRTBase.setMEMBYTE(b + 201, (byte)97);
+        sbyte r23t104 = (sbyte)C2JRTBase.setMEMBYTE(b + 178, (byte)0);
+        sbyte r23t105 = (sbyte)C2JRTBase.setMEMBYTE(b + 179, (byte)77);
+        sbyte r23t106 = (sbyte)C2JRTBase.setMEMBYTE(b + 180, (byte)111);
+        sbyte r23t108 = (sbyte)C2JRTBase.setMEMBYTE(b + 181, (byte)0);
+        sbyte r23t109 = (sbyte)C2JRTBase.setMEMBYTE(b + 182, (byte)68);
+        sbyte r23t110 = (sbyte)C2JRTBase.setMEMBYTE(b + 183, (byte)105);
+        sbyte r23t112 = (sbyte)C2JRTBase.setMEMBYTE(b + 184, (byte)0);
+        sbyte r23t113 = (sbyte)C2JRTBase.setMEMBYTE(b + 185, (byte)77);
+        sbyte r23t114 = (sbyte)C2JRTBase.setMEMBYTE(b + 186, (byte)105);
+        sbyte r23t116 = (sbyte)C2JRTBase.setMEMBYTE(b + 187, (byte)0);
+        sbyte r23t117 = (sbyte)C2JRTBase.setMEMBYTE(b + 188, (byte)68);
+        sbyte r23t118 = (sbyte)C2JRTBase.setMEMBYTE(b + 189, (byte)111);
+        sbyte r23t120 = (sbyte)C2JRTBase.setMEMBYTE(b + 190, (byte)0);
+        sbyte r23t121 = (sbyte)C2JRTBase.setMEMBYTE(b + 191, (byte)70);
+        sbyte r23t122 = (sbyte)C2JRTBase.setMEMBYTE(b + 192, (byte)114);
+        sbyte r23t124 = (sbyte)C2JRTBase.setMEMBYTE(b + 193, (byte)0);
+        sbyte r23t125 = (sbyte)C2JRTBase.setMEMBYTE(b + 194, (byte)83);
+        sbyte r23t126 = (sbyte)C2JRTBase.setMEMBYTE(b + 195, (byte)97);
         // (1616 + i_1*8)/8 = 202 + i_1, so six iterations zero offsets 202 through 207. This
         // closes the field begun at 176 exactly where the next field starts at 208.
         for (int i_1 = 0; i_1 <= 5; i_1++)
@@ -235,8 +206,8 @@ internal partial class c2jlocale : c2japp {
             // 40)/8 = 207.
             sbyte r23t127 = (sbyte)C2JRTBase.setMEMBYTE(b + (1616 + i_1 * 8) / 8, (byte)0);
         }
-        // A longer field begins at offset 208, and its text runs without a break to offset 272. At
-        // 65 bytes, this is the longest unbroken run the method writes.
+        // A longer field begins at offset 208, and its text runs without a break to offset 266. At
+        // 59 bytes, only the 84-byte run from 48 to 131 is longer.
         sbyte r23t128 = (sbyte)C2JRTBase.setMEMBYTE(b + 208, (byte)83);
         sbyte r23t129 = (sbyte)C2JRTBase.setMEMBYTE(b + 209, (byte)111);
         sbyte r23t130 = (sbyte)C2JRTBase.setMEMBYTE(b + 210, (byte)110);
@@ -244,64 +215,58 @@ internal partial class c2jlocale : c2japp {
         sbyte r23t132 = (sbyte)C2JRTBase.setMEMBYTE(b + 212, (byte)116);
         sbyte r23t133 = (sbyte)C2JRTBase.setMEMBYTE(b + 213, (byte)97);
         sbyte r23t134 = (sbyte)C2JRTBase.setMEMBYTE(b + 214, (byte)103);
-        sbyte r23t135 = (sbyte)C2JRTBase.setMEMBYTE(b + 215, (byte)92);
-        sbyte r23t136 = (sbyte)C2JRTBase.setMEMBYTE(b + 216, (byte)48);
-        sbyte r23t137 = (sbyte)C2JRTBase.setMEMBYTE(b + 217, (byte)77);
-        sbyte r23t138 = (sbyte)C2JRTBase.setMEMBYTE(b + 218, (byte)111);
-        sbyte r23t139 = (sbyte)C2JRTBase.setMEMBYTE(b + 219, (byte)110);
-        sbyte r23t140 = (sbyte)C2JRTBase.setMEMBYTE(b + 220, (byte)116);
-        sbyte r23t141 = (sbyte)C2JRTBase.setMEMBYTE(b + 221, (byte)97);
-        sbyte r23t142 = (sbyte)C2JRTBase.setMEMBYTE(b + 222, (byte)103);
-        sbyte r23t143 = (sbyte)C2JRTBase.setMEMBYTE(b + 223, (byte)92);
-        sbyte r23t144 = (sbyte)C2JRTBase.setMEMBYTE(b + 224, (byte)48);
-        sbyte r23t145 = (sbyte)C2JRTBase.setMEMBYTE(b + 225, (byte)68);
-        sbyte r23t146 = (sbyte)C2JRTBase.setMEMBYTE(b + 226, (byte)105);
-        sbyte r23t147 = (sbyte)C2JRTBase.setMEMBYTE(b + 227, (byte)101);
-        sbyte r23t148 = (sbyte)C2JRTBase.setMEMBYTE(b + 228, (byte)110);
-        sbyte r23t149 = (sbyte)C2JRTBase.setMEMBYTE(b + 229, (byte)115);
-        sbyte r23t150 = (sbyte)C2JRTBase.setMEMBYTE(b + 230, (byte)116);
-        sbyte r23t151 = (sbyte)C2JRTBase.setMEMBYTE(b + 231, (byte)97);
-        sbyte r23t152 = (sbyte)C2JRTBase.setMEMBYTE(b + 232, (byte)103);
-        sbyte r23t153 = (sbyte)C2JRTBase.setMEMBYTE(b + 233, (byte)92);
-        sbyte r23t154 = (sbyte)C2JRTBase.setMEMBYTE(b + 234, (byte)48);
-        sbyte r23t155 = (sbyte)C2JRTBase.setMEMBYTE(b + 235, (byte)77);
-        sbyte r23t156 = (sbyte)C2JRTBase.setMEMBYTE(b + 236, (byte)105);
-        sbyte r23t157 = (sbyte)C2JRTBase.setMEMBYTE(b + 237, (byte)116);
-        sbyte r23t158 = (sbyte)C2JRTBase.setMEMBYTE(b + 238, (byte)116);
-        sbyte r23t159 = (sbyte)C2JRTBase.setMEMBYTE(b + 239, (byte)119);
-        sbyte r23t160 = (sbyte)C2JRTBase.setMEMBYTE(b + 240, (byte)111);
-        sbyte r23t161 = (sbyte)C2JRTBase.setMEMBYTE(b + 241, (byte)99);
-        sbyte r23t162 = (sbyte)C2JRTBase.setMEMBYTE(b + 242, (byte)104);
-        sbyte r23t163 = (sbyte)C2JRTBase.setMEMBYTE(b + 243, (byte)92);
-        sbyte r23t164 = (sbyte)C2JRTBase.setMEMBYTE(b + 244, (byte)48);
-        sbyte r23t165 = (sbyte)C2JRTBase.setMEMBYTE(b + 245, (byte)68);
-        sbyte r23t166 = (sbyte)C2JRTBase.setMEMBYTE(b + 246, (byte)111);
-        sbyte r23t167 = (sbyte)C2JRTBase.setMEMBYTE(b + 247, (byte)110);
-        sbyte r23t168 = (sbyte)C2JRTBase.setMEMBYTE(b + 248, (byte)110);
-        sbyte r23t169 = (sbyte)C2JRTBase.setMEMBYTE(b + 249, (byte)101);
-        sbyte r23t170 = (sbyte)C2JRTBase.setMEMBYTE(b + 250, (byte)114);
-        sbyte r23t171 = (sbyte)C2JRTBase.setMEMBYTE(b + 251, (byte)115);
-        sbyte r23t172 = (sbyte)C2JRTBase.setMEMBYTE(b + 252, (byte)116);
-        sbyte r23t173 = (sbyte)C2JRTBase.setMEMBYTE(b + 253, (byte)97);
-        sbyte r23t174 = (sbyte)C2JRTBase.setMEMBYTE(b + 254, (byte)103);
-        sbyte r23t175 = (sbyte)C2JRTBase.setMEMBYTE(b + 255, (byte)92);
-        sbyte r23t176 = (sbyte)C2JRTBase.setMEMBYTE(b + 256, (byte)48);
-        sbyte r23t177 = (sbyte)C2JRTBase.setMEMBYTE(b + 257, (byte)70);
-        sbyte r23t178 = (sbyte)C2JRTBase.setMEMBYTE(b + 258, (byte)114);
-        sbyte r23t179 = (sbyte)C2JRTBase.setMEMBYTE(b + 259, (byte)101);
-        sbyte r23t180 = (sbyte)C2JRTBase.setMEMBYTE(b + 260, (byte)105);
-        sbyte r23t181 = (sbyte)C2JRTBase.setMEMBYTE(b + 261, (byte)116);
-        sbyte r23t182 = (sbyte)C2JRTBase.setMEMBYTE(b + 262, (byte)97);
-        sbyte r23t183 = (sbyte)C2JRTBase.setMEMBYTE(b + 263, (byte)103);
-        sbyte r23t184 = (sbyte)C2JRTBase.setMEMBYTE(b + 264, (byte)92);
-        sbyte r23t185 = (sbyte)C2JRTBase.setMEMBYTE(b + 265, (byte)48);
-        sbyte r23t186 = (sbyte)C2JRTBase.setMEMBYTE(b + 266, (byte)83);
-        sbyte r23t187 = (sbyte)C2JRTBase.setMEMBYTE(b + 267, (byte)97);
-        sbyte r23t188 = (sbyte)C2JRTBase.setMEMBYTE(b + 268, (byte)109);
-        sbyte r23t189 = (sbyte)C2JRTBase.setMEMBYTE(b + 269, (byte)115);
-        sbyte r23t190 = (sbyte)C2JRTBase.setMEMBYTE(b + 270, (byte)116);
-        sbyte r23t191 = (sbyte)C2JRTBase.setMEMBYTE(b + 271, (byte)97);
-        sbyte r23t192 = (sbyte)C2JRTBase.setMEMBYTE(b + 272, (byte)103);
+        sbyte r23t136 = (sbyte)C2JRTBase.setMEMBYTE(b + 215, (byte)0);
+        sbyte r23t137 = (sbyte)C2JRTBase.setMEMBYTE(b + 216, (byte)77);
+        sbyte r23t138 = (sbyte)C2JRTBase.setMEMBYTE(b + 217, (byte)111);
+        sbyte r23t139 = (sbyte)C2JRTBase.setMEMBYTE(b + 218, (byte)110);
+        sbyte r23t140 = (sbyte)C2JRTBase.setMEMBYTE(b + 219, (byte)116);
+        sbyte r23t141 = (sbyte)C2JRTBase.setMEMBYTE(b + 220, (byte)97);
+        sbyte r23t142 = (sbyte)C2JRTBase.setMEMBYTE(b + 221, (byte)103);
+        sbyte r23t144 = (sbyte)C2JRTBase.setMEMBYTE(b + 222, (byte)0);
+        sbyte r23t145 = (sbyte)C2JRTBase.setMEMBYTE(b + 223, (byte)68);
+        sbyte r23t146 = (sbyte)C2JRTBase.setMEMBYTE(b + 224, (byte)105);
+        sbyte r23t147 = (sbyte)C2JRTBase.setMEMBYTE(b + 225, (byte)101);
+        sbyte r23t148 = (sbyte)C2JRTBase.setMEMBYTE(b + 226, (byte)110);
+        sbyte r23t149 = (sbyte)C2JRTBase.setMEMBYTE(b + 227, (byte)115);
+        sbyte r23t150 = (sbyte)C2JRTBase.setMEMBYTE(b + 228, (byte)116);
+        sbyte r23t151 = (sbyte)C2JRTBase.setMEMBYTE(b + 229, (byte)97);
+        sbyte r23t152 = (sbyte)C2JRTBase.setMEMBYTE(b + 230, (byte)103);
+        sbyte r23t154 = (sbyte)C2JRTBase.setMEMBYTE(b + 231, (byte)0);
+        sbyte r23t155 = (sbyte)C2JRTBase.setMEMBYTE(b + 232, (byte)77);
+        sbyte r23t156 = (sbyte)C2JRTBase.setMEMBYTE(b + 233, (byte)105);
+        sbyte r23t157 = (sbyte)C2JRTBase.setMEMBYTE(b + 234, (byte)116);
+        sbyte r23t158 = (sbyte)C2JRTBase.setMEMBYTE(b + 235, (byte)116);
+        sbyte r23t159 = (sbyte)C2JRTBase.setMEMBYTE(b + 236, (byte)119);
+        sbyte r23t160 = (sbyte)C2JRTBase.setMEMBYTE(b + 237, (byte)111);
+        sbyte r23t161 = (sbyte)C2JRTBase.setMEMBYTE(b + 238, (byte)99);
+        sbyte r23t162 = (sbyte)C2JRTBase.setMEMBYTE(b + 239, (byte)104);
+        sbyte r23t164 = (sbyte)C2JRTBase.setMEMBYTE(b + 240, (byte)0);
+        sbyte r23t165 = (sbyte)C2JRTBase.setMEMBYTE(b + 241, (byte)68);
+        sbyte r23t166 = (sbyte)C2JRTBase.setMEMBYTE(b + 242, (byte)111);
+        sbyte r23t167 = (sbyte)C2JRTBase.setMEMBYTE(b + 243, (byte)110);
+        sbyte r23t168 = (sbyte)C2JRTBase.setMEMBYTE(b + 244, (byte)110);
+        sbyte r23t169 = (sbyte)C2JRTBase.setMEMBYTE(b + 245, (byte)101);
+        sbyte r23t170 = (sbyte)C2JRTBase.setMEMBYTE(b + 246, (byte)114);
+        sbyte r23t171 = (sbyte)C2JRTBase.setMEMBYTE(b + 247, (byte)115);
+        sbyte r23t172 = (sbyte)C2JRTBase.setMEMBYTE(b + 248, (byte)116);
+        sbyte r23t173 = (sbyte)C2JRTBase.setMEMBYTE(b + 249, (byte)97);
+        sbyte r23t174 = (sbyte)C2JRTBase.setMEMBYTE(b + 250, (byte)103);
+        sbyte r23t176 = (sbyte)C2JRTBase.setMEMBYTE(b + 251, (byte)0);
+        sbyte r23t177 = (sbyte)C2JRTBase.setMEMBYTE(b + 252, (byte)70);
+        sbyte r23t178 = (sbyte)C2JRTBase.setMEMBYTE(b + 253, (byte)114);
+        sbyte r23t179 = (sbyte)C2JRTBase.setMEMBYTE(b + 254, (byte)101);
+        sbyte r23t180 = (sbyte)C2JRTBase.setMEMBYTE(b + 255, (byte)105);
+        sbyte r23t181 = (sbyte)C2JRTBase.setMEMBYTE(b + 256, (byte)116);
+        sbyte r23t182 = (sbyte)C2JRTBase.setMEMBYTE(b + 257, (byte)97);
+        sbyte r23t183 = (sbyte)C2JRTBase.setMEMBYTE(b + 258, (byte)103);
+        sbyte r23t185 = (sbyte)C2JRTBase.setMEMBYTE(b + 259, (byte)0);
+        sbyte r23t186 = (sbyte)C2JRTBase.setMEMBYTE(b + 260, (byte)83);
+        sbyte r23t187 = (sbyte)C2JRTBase.setMEMBYTE(b + 261, (byte)97);
+        sbyte r23t188 = (sbyte)C2JRTBase.setMEMBYTE(b + 262, (byte)109);
+        sbyte r23t189 = (sbyte)C2JRTBase.setMEMBYTE(b + 263, (byte)115);
+        sbyte r23t190 = (sbyte)C2JRTBase.setMEMBYTE(b + 264, (byte)116);
+        sbyte r23t191 = (sbyte)C2JRTBase.setMEMBYTE(b + 265, (byte)97);
+        sbyte r23t192 = (sbyte)C2JRTBase.setMEMBYTE(b + 266, (byte)103);
         // (2184 + i_2*8)/8 = 273 + i_2, so fifteen iterations zero offsets 273 through 287. This
         // gives the field at 208 a fixed width of 80 bytes ending just before offset 288.
         for (int i_2 = 0; i_2 <= 14; i_2++)

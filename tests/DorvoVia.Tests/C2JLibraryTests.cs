@@ -158,6 +158,18 @@ namespace DorvoVia.Tests
                 c2jlocale.csetlocale(0, Str(name));
                 Assert.Equal("\u0003", Read(C2JRTBase.getMEMINT(c2jlocale.clocaleconv() + 28)));
             }
+            // LC_TIME: the last short month, the first, seventh and last full months, the last short day
+            // and the first full day of each table.
+            foreach (string time in new[] { "C Dec January July December Sat Sunday", "FRAN dec janvier juillet d\u0082cembre Sam Dimanche",
+                "GERM Dez Januar Juli Dezember Sa Sonntag", "ITAL DIC gennaio luglio dicembre SAB dom\u0082nica",
+                "SPAI DIC Enero Julio Diciembre SAB Domingo", "UK Dec January July December Sat Sunday" })
+            {
+                string[] names = time.Split(' ');
+                c2jlocale.csetlocale(5, Str(names[0]));
+                int t = c2jlocale.c_cur_lcf_time;
+                Assert.Equal(time, string.Join(" ", names[0], Read(C2JRTBase.getMEMINT(t + 44)), Read(C2JRTBase.getMEMINT(t + 48)),
+                    Read(C2JRTBase.getMEMINT(t + 72)), Read(C2JRTBase.getMEMINT(t + 92)), Read(C2JRTBase.getMEMINT(t + 120)), Read(C2JRTBase.getMEMINT(t + 144))));
+            }
             c2jlocale.csetlocale(0, Str("C"));
         }
 
