@@ -89,8 +89,8 @@ namespace classes
 			covernoteNumberLabel.setBounds(25, 490, 120, 20);
 			endtYearNoLabel.setBounds(400, 90, 200, 20);
 			covernoteDateLabel.setBounds(370, 250, 200, 20);
-			clientCodeLabel.setBounds(400, 300, 200, 20);
-			developmentOfficerLabel.setBounds(330, 350, 200, 20);
+			clientCodeLabel.setBounds(400, 350, 200, 20);
+			developmentOfficerLabel.setBounds(330, 300, 200, 20);
 			agencyCodeLabel.setBounds(400, 400, 200, 20);
 			totalPremiumLabel.setBounds(400, 450, 200, 20);
 			t2.setBounds(160, 150, 150, 30);
@@ -262,6 +262,7 @@ namespace classes
 			}
 			if (actionCommand == "Alter")
 			{
+				int altered = 0;
 				try
 				{
 					// The SET list assigns sno from t2 too, so a record can be renumbered; the
@@ -290,7 +291,7 @@ namespace classes
 					update.setInt(16, java.lang.Integer.parseInt(t17.getText()));
 					update.setInt(17, java.lang.Integer.parseInt(t18.getText()));
 					update.setString(18, t2.getText());
-					update.executeUpdate();
+					altered = update.executeUpdate();
 				}
 				catch (System.Exception ex)
 				{
@@ -301,9 +302,9 @@ namespace classes
 					}
 					java.lang.System.@out.println((object)error);
 				}
-				// This dialog sits outside the try, so it appears even when parsing or the update
-				// failed or no row matched the key.
-				JOptionPane.showMessageDialog(null, "Transaction Book Modified...");
+				// Shown only when the update changed a row.
+				if (altered > 0)
+					JOptionPane.showMessageDialog(null, "Transaction Book Modified...");
 			}
 			if (actionCommand == "Add")
 			{
@@ -353,6 +354,7 @@ namespace classes
 			}
 			if (actionCommand == "Delete")
 			{
+				int deleted = 0;
 				try
 				{
 					ss = java.lang.String.instancehelper_trim(t2.getText());
@@ -360,7 +362,7 @@ namespace classes
 					// sno is bound as a string in Find, Alter and Delete, so matching follows the
 					// column's string comparison rather than numeric value.
 					delete.setString(1, ss);
-					delete.executeUpdate();
+					deleted = delete.executeUpdate();
 				}
 				catch (System.Exception ex)
 				{
@@ -378,9 +380,9 @@ namespace classes
 					// fail on Integer.parseInt(" ") and an Add would store spaces.
 					field.setText(" ");
 				}
-				// Shown whether or not a row existed or the delete threw; executeUpdate's row
-				// count is not checked.
-				JOptionPane.showMessageDialog(null, "Record  is  deleted..");
+				// Shown only when the delete removed a row.
+				if (deleted > 0)
+					JOptionPane.showMessageDialog(null, "Record  is  deleted..");
 			}
 		}
 

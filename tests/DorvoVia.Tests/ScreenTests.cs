@@ -122,6 +122,10 @@ namespace DorvoVia.Tests
                 // Each typed value shows: no label covers the middle of its field.
                 foreach (Forms.Control field in Fields(s).Select(f => f.control))
                     Assert.Same(field, field.Parent.GetChildAtPoint(new System.Drawing.Point(field.Left + field.Width / 2, field.Top + field.Height / 2)));
+                // The officer and client labels stand beside the fields stored in their columns (14 and 15).
+                Forms.Control.ControlCollection controls = s.t2.control.Parent.Controls;
+                Assert.Equal(s.t15.control.Top, controls.Cast<Forms.Control>().Single(c => c.Text == "Development Officer Code").Top);
+                Assert.Equal(s.t16.control.Top, controls.Cast<Forms.Control>().Single(c => c.Text == "Client Code").Top);
                 Click(s.button1);
             });
             Assert.Contains(" insert into form1 values(", output);
@@ -178,12 +182,15 @@ namespace DorvoVia.Tests
                 s.t4.setText("Fire");
                 s.t18.setText("9100");
                 Click(s.button2);
+                // An sno that matches no row changes nothing and is not reported as modified.
+                s.t2.setText("T-9002");
+                Click(s.button2);
             });
             string[] expected = (string[])Row.Clone();
             expected[2] = "Fire";
             expected[16] = "9100";
             Assert.Equal(expected, Stored(Sno));
-            Assert.Contains("Transaction Book Modified...", output);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(output, "Transaction Book Modified"));
         }
 
         [Fact]
@@ -196,10 +203,12 @@ namespace DorvoVia.Tests
                 s.t2.setText(Sno);
                 Click(s.button4);
                 shown = Fields(s).Select(f => f.getText()).ToArray();
+                // Deleting again finds no row and is not reported as deleted.
+                Click(s.button4);
             });
             Assert.Null(Stored(Sno));
             Assert.All(shown, text => Assert.Equal(" ", text));
-            Assert.Contains("Record  is  deleted..", output);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(output, "Record  is  deleted"));
         }
 
         [Fact]
