@@ -12,8 +12,7 @@ public class DorvoViaMain : global::java.lang.Object
     [LineNumberTable(new byte[] { 160, 189, 134, 159, 56, 195 })]
     public static void generateClass(string str1, string str2)
     {
-        // Failures from the secure store that map to a Java exception are swallowed, so nothing
-        // reports whether the insert happened.
+        // Failures from the secure store reach the caller, so a return means the insert happened.
         try
         {
             global::Securitydb.SecureG sc = new global::Securitydb.SecureG();
@@ -23,11 +22,9 @@ public class DorvoViaMain : global::java.lang.Object
         }
         catch (System.Exception ex)
         {
-            // Only exceptions that have no Java mapping are rethrown.
-            if (ByteCodeHelper.MapException<global::java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused) == null)
-            {
-                throw;
-            }
+            // Every exception is rethrown, mapped to its Java exception or not.
+            ByteCodeHelper.MapException<global::java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused);
+            throw;
         }
     }
 

@@ -38,6 +38,7 @@ namespace DorvoVia.Tests
             DorvoViaMain.generateClass(prog, "class Prog { }");
             Assert.Equal("class Prog { }", DorvoViaMain.Run(prog + ".wl"));
             Assert.Equal("", DorvoViaMain.Run(prog + ".none"));
+            Assert.ThrowsAny<System.Exception>(() => DorvoViaMain.generateClass(Path.Combine(dir, "none", "Prog"), "class Prog { }"));
             string keys = Path.Combine(dir, "keys.wl");
             global::Securitydb.SecureG.EncryptSecure(keys, 0, "", "keys", "secret");
             string stored = global::Securitydb.SecureG.RetreiveSecureGrid(keys, 0);
@@ -55,6 +56,10 @@ namespace DorvoVia.Tests
             string java = File.ReadAllText(Path.ChangeExtension(source, ".java"));
             Assert.StartsWith("import  DorvoVia.IO.*;import java.util.*;", java);
             Assert.EndsWith("import  java.awt.*class Hello { }\r\n\r\n int x = 1; \r\n", java);
+            // With no line that is only a marker, nothing is written and the file is closed.
+            File.WriteAllText(source, "class Hello { }\n");
+            new com.ikvm.runtime.belrerex.CC(source);
+            Assert.Equal("", File.ReadAllText(Path.ChangeExtension(source, ".java")));
         }
 
         [Fact]

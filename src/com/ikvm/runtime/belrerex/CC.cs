@@ -117,8 +117,9 @@ namespace com.ikvm.runtime.belrerex
 						arr.add(java.lang.Integer.valueOf(temp5));
 					}
 				}
-				// Every value added to arr is 1 or -1, so the first one always passes this test.
-				if (java.lang.Integer.parseInt(arr.get(0).ToString()) >= 0)
+				// With no marker line arr is empty and no text is written. Every value added to arr
+				// is 1 or -1, so a first one always passes this test.
+				if (arr.size() > 0 && java.lang.Integer.parseInt(arr.get(0).ToString()) >= 0)
 				{
 					for (int i2 = 0; i2 <= l1.size() - 1; i2++)
 					{
