@@ -580,6 +580,7 @@ internal partial class c2jio : c2jconv
 		}
 		if (!flag)
 		{
+			c2jio.cpush_back(a, num);
 			C2JRTBase.setMEMINT(a + 30, 2);
 			C2JRTBase.prevlevel();
 			return;

@@ -507,9 +507,9 @@ c_flushstream(int stream, int chr)
         // 4.
         r = ( C2JRTBase.getMEMINT(stream +0)- C2JRTBase.getMEMINT(stream +4))/1;
         if (r >0) {
-            // When the buffer still has room, chr is appended so it goes out in the same write.
-            // chr is then set to -1 so it is not stored again below.
-            if (r <C2JRTBase.getMEMINT(stream +24)) {
+            // When the buffer still has room, a chr other than -1 is appended so it goes out in the
+            // same write. chr is then set to -1 so it is not stored again below.
+            if (chr >= 0 && r <C2JRTBase.getMEMINT(stream +24)) {
                 _ =C2JRTBase.setMEMBYTE(C2JRTBase.getMEMINT(stream +0), (byte) chr); r++;
                 chr = -1;
             }

@@ -670,6 +670,7 @@ namespace parser
 					else
 					{
 						bool eof = yy_refill();
+						yy_endRead_l = yy_endRead;
 						yy_markedPos_l = yy_markedPos;
 						yy_buffer_l = yy_buffer;
 						if (eof)

@@ -57,6 +57,8 @@ namespace DorvoVia.Tests
                 Assert.Equal(20, c2jio.cftell(fp));
                 Assert.Equal(0, c2jio.cfseek(fp, 0, 0));
                 int buf = C2JRTBase.calloca(64);
+                // A failed %d leaves its non-digit byte in the stream.
+                Assert.Equal(0, c2jio.cfscanf(fp, S("%d"), Args(buf)));
                 Assert.Equal(buf, c2jio.cfgets(buf, 64, fp));
                 Assert.Equal("n=42 s=abc\n", Str(buf));
                 Assert.Equal('l', c2jio.cfgetc(fp));
@@ -68,6 +70,12 @@ namespace DorvoVia.Tests
                 Assert.Equal(20, c2jio.cftell(fp));
                 Assert.Equal(0, c2jio.cfclose(fp));
                 Assert.Equal(Encoding.ASCII.GetBytes("n=42 s=abc\nline\n").Concat(new byte[] { 0xE9 }).Concat(Encoding.ASCII.GetBytes("XYZ")), File.ReadAllBytes(path));
+                // A flush with -1 writes the pending bytes and nothing more.
+                fp = c2jio.cfopen(S(path), S("w"));
+                Assert.Equal('a', c2jio.cfputc('a', fp));
+                Assert.Equal(0, c2jio.c_flushstream(fp, -1));
+                Assert.Equal(0, c2jio.cfclose(fp));
+                Assert.Equal("a", File.ReadAllText(path));
 
                 int number = C2JRTBase.alloconstack(0), word = C2JRTBase.calloca(16), real = C2JRTBase.calloca(8);
                 Assert.Equal(3, c2jio.csscanf(S("x 17 abc 2.5"), S("x %d %s %lf"), Args(number, word, real)));
