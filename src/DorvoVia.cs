@@ -13,19 +13,10 @@ public class DorvoViaMain : global::java.lang.Object
     public static void generateClass(string str1, string str2)
     {
         // Failures from the secure store reach the caller, so a return means the insert happened.
-        try
-        {
-            global::Securitydb.SecureG sc = new global::Securitydb.SecureG();
-            // The key is the first argument with ".wl" appended, and the same string is passed
-            // twice; "Prog" becomes "Prog.wl".
-            global::Securitydb.SecureG.InsertSecure(new global::java.lang.StringBuilder().append(str1).append(".wl").toString(), 0, "dorvoviaclass", new global::java.lang.StringBuilder().append(str1).append(".wl").toString(), str2);
-        }
-        catch (System.Exception ex)
-        {
-            // Every exception is rethrown, mapped to its Java exception or not.
-            ByteCodeHelper.MapException<global::java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused);
-            throw;
-        }
+        global::Securitydb.SecureG sc = new global::Securitydb.SecureG();
+        // The key is the first argument with ".wl" appended, and the same string is passed
+        // twice; "Prog" becomes "Prog.wl".
+        global::Securitydb.SecureG.InsertSecure(new global::java.lang.StringBuilder().append(str1).append(".wl").toString(), 0, "dorvoviaclass", new global::java.lang.StringBuilder().append(str1).append(".wl").toString(), str2);
     }
 
     [LineNumberTable(new byte[] { 160, 203, 166, 134, 159, 0, 131 })]

@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Sets up what the record-entry screen and the screen tests need (as root, on Debian; safe to run again):
 # a MariaDB server holding database dorvovia with table form1 (src/classes/form1.sql), the ODBC data source
-# `hi` through the MariaDB ODBC driver (Option=2: an update counts the rows it matched), and an X display (Xvfb :99 unless DISPLAY is set).
+# `hi` through the MariaDB ODBC driver (Option=2: an update counts the rows it matched), and an X display
+# (Xvfb :99 unless DISPLAY is set).
 # Source it (`. tests/setup-ui.sh`) so that DISPLAY stays set.
 cd "$(dirname "${BASH_SOURCE[0]}")/.."
 need=""

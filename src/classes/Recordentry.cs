@@ -302,7 +302,7 @@ namespace classes
 					}
 					java.lang.System.@out.println((object)error);
 				}
-				// Shown only when the update changed a row.
+				// Shown only when the update matched a row.
 				if (altered > 0)
 					JOptionPane.showMessageDialog(null, "Transaction Book Modified...");
 			}
