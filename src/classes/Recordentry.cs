@@ -373,16 +373,18 @@ namespace classes
 					}
 					java.lang.System.@out.println((object)error);
 				}
-				JTextField[] fields = { t2, t3, t4, t5, t6, t7, t8, t9, t10, t11, t12, t13, t14, t15, t16, t17, t18 };
-				foreach (JTextField field in fields)
-				{
-					// Fields are set to a single space, not emptied, so an immediate Alter would
-					// fail on Integer.parseInt(" ") and an Add would store spaces.
-					field.setText(" ");
-				}
-				// Shown only when the delete removed a row.
+				// The fields are blanked and the message shown only when the delete removed a row.
 				if (deleted > 0)
+				{
+					JTextField[] fields = { t2, t3, t4, t5, t6, t7, t8, t9, t10, t11, t12, t13, t14, t15, t16, t17, t18 };
+					foreach (JTextField field in fields)
+					{
+						// Fields are set to a single space, not emptied, so an immediate Alter would
+						// fail on Integer.parseInt(" ") and an Add would store spaces.
+						field.setText(" ");
+					}
 					JOptionPane.showMessageDialog(null, "Record  is  deleted..");
+				}
 			}
 		}
 

@@ -7,6 +7,7 @@ namespace DorvoVia.Tests
 {
     // Text-file records, Excel-backed stores, the marker-file converter and child processes, called as a
     // program using the library calls them.
+    [Collection("JavaConsole")]
     public class LibraryStoresTests
     {
         [Fact]
@@ -51,11 +52,34 @@ namespace DorvoVia.Tests
         public void MarkerFileBecomesJavaFileBesideIt()
         {
             string source = Path.Combine(ProgramRun.NewDirectory(), "Hello.dorvovia");
-            File.WriteAllText(source, "<IMPORT>\n<DorvoVia>\nclass Hello { }\n<% int x = 1; %>\n?>\n");
-            new com.ikvm.runtime.belrerex.CC(source);
+            File.WriteAllText(source, "<IMPORT>\n<DorvoVia>\nclass Hello { }\n<% int x = 1; %>\n<% int y = x; %>\n?>\n");
+            var printed = new MemoryStream();
+            var saved = global::java.lang.System.@out;
+            global::java.lang.System.setOut(new global::java.io.PrintStream(new global::java.io.StreamOutputStream(printed)));
+            try
+            {
+                new com.ikvm.runtime.belrerex.CC(source);
+            }
+            finally
+            {
+                global::java.lang.System.setOut(saved);
+            }
+            // Each table lists every word with all the lines it stands on.
+            string tables = Encoding.UTF8.GetString(printed.ToArray());
+            Assert.Contains("\nclass = [3]\n", tables);
+            Assert.Contains("\nint = [4, 5]\n", tables);
+            Assert.Contains("\nx = [4, 5]\n", tables);
             string java = File.ReadAllText(Path.ChangeExtension(source, ".java"));
             Assert.StartsWith("import  DorvoVia.IO.*;import java.util.*;", java);
-            Assert.EndsWith("import  java.awt.*class Hello { }\r\n\r\n int x = 1; \r\n", java);
+            Assert.EndsWith("import  java.awt.*;class Hello { }\r\n\r\n int x = 1; \r\n\r\n int y = x; \r\n", java);
+            // A name without ".dorvovia" gets ".java" added, so the source stays; a missing file is only reported.
+            string other = Path.Combine(Path.GetDirectoryName(source), "Other.DorvoVia");
+            File.WriteAllText(other, "<DorvoVia>\nclass Hello { }\n");
+            new com.ikvm.runtime.belrerex.CC(other);
+            Assert.Equal("<DorvoVia>\nclass Hello { }\n", File.ReadAllText(other));
+            Assert.Equal("class Hello { }\r\n", File.ReadAllText(other + ".java"));
+            new com.ikvm.runtime.belrerex.CC(other + ".none");
+            com.ikvm.runtime.belrerex.CC.codegenerate(other + ".none");
             // With no line that is only a marker, nothing is written and the file is closed.
             File.WriteAllText(source, "class Hello { }\n");
             new com.ikvm.runtime.belrerex.CC(source);

@@ -198,16 +198,20 @@ namespace DorvoVia.Tests
         {
             Store(Row);
             string[] shown = null;
+            string kept = null;
             string output = RunRecordScreen(s =>
             {
                 s.t2.setText(Sno);
                 Click(s.button4);
                 shown = Fields(s).Select(f => f.getText()).ToArray();
-                // Deleting again finds no row and is not reported as deleted.
+                // Deleting again finds no row: it is not reported as deleted and the form stays.
+                s.t2.setText(Sno);
                 Click(s.button4);
+                kept = s.t2.getText();
             });
             Assert.Null(Stored(Sno));
             Assert.All(shown, text => Assert.Equal(" ", text));
+            Assert.Equal(Sno, kept);
             Assert.Single(System.Text.RegularExpressions.Regex.Matches(output, "Record  is  deleted"));
         }
 

@@ -24,9 +24,9 @@ namespace com.ikvm.runtime.belrerex
 			global::java.util.Iterator it = m.entrySet().iterator();
 			while (it.hasNext())
 			{
-				it.next();
-				// Prints only a blank line per entry, one for each distinct word.
-				global::java.lang.System.@out.println();
+				Map.Entry pair = (Map.Entry) it.next();
+				// One line per distinct word: the word, then the line numbers it stands on.
+				global::java.lang.System.@out.println(global::java.lang.String.valueOf(pair.getKey()) + " = " + global::java.lang.String.valueOf(pair.getValue()));
 				
 				it.remove();
 				// avoids a ConcurrentModificationException
@@ -42,6 +42,7 @@ namespace com.ikvm.runtime.belrerex
 			}
 			catch (global::java.io.FileNotFoundException e) {
 				e.printStackTrace();
+				return;
 			}
 			global::java.util.ArrayList l1 = new global::java.util.ArrayList();
 			global::java.util.ArrayList l2 = new global::java.util.ArrayList();
@@ -73,8 +74,11 @@ namespace com.ikvm.runtime.belrerex
 			int flg = 0;
 			global::java.util.ArrayList arr = new global::java.util.ArrayList();
 			string Fname = str;
-			// For example, "a.dorvovia" becomes "a.java".
+			// For example, "a.dorvovia" becomes "a.java"; a name without ".dorvovia" gets ".java" added,
+			// so the source is never the output.
 			string p = Fname.Replace(".dorvovia", ".java");
+			if (p == Fname)
+				p = Fname + ".java";
 			global::java.io.DataOutputStream os = null;
 			try
 			{
@@ -99,7 +103,7 @@ namespace com.ikvm.runtime.belrerex
 						os.writeBytes("import java.io.*;");
 						os.writeBytes("import java.io.File;");
 						os.writeBytes("import java.rmi.*;");
-						os.writeBytes("import  java.awt.*");
+						os.writeBytes("import  java.awt.*;");
 					}
 					else if (global::java.lang.String.instancehelper_equals((string) l2.get(z), "<%"))
 					{
@@ -211,6 +215,7 @@ namespace com.ikvm.runtime.belrerex
 			}
 			catch (global::java.io.FileNotFoundException e) {
 				e.printStackTrace();
+				return;
 			}
 			this.keywordsTable = new HashMap();
 			// The 48 must stay within the length of keywords, or the loop throws.
@@ -240,9 +245,8 @@ namespace com.ikvm.runtime.belrerex
 						obj = this.otherWords.get(s2);
 						if (obj == null)
 						{
-							// Each occurrence replaces the list, so every word keeps only the line
-							// number of its latest occurrence. For example, "int" on lines 2 and 5
-							// ends with [5].
+							// Each further occurrence adds its line number to the word's list. For
+							// example, "int" on lines 2 and 5 ends with [2, 5].
 							l = new ArrayList();
 							l.add(java.lang.Integer.valueOf(linenum));
 							this.otherWords.remove(s2);
@@ -251,7 +255,7 @@ namespace com.ikvm.runtime.belrerex
 						else
 						{
 							this.otherWords.remove(s2);
-							l = new ArrayList();
+							l = (ArrayList) obj;
 							l.add(java.lang.Integer.valueOf(linenum));
 							this.otherWords.remove(s2);
 							this.otherWords.put(s2, l);
@@ -260,7 +264,7 @@ namespace com.ikvm.runtime.belrerex
 					else
 					{
 						this.keywordsTable.remove(s2);
-						l = new ArrayList();
+						l = (ArrayList) obj;
 						l.add(java.lang.Integer.valueOf(linenum));
 						this.otherWords.remove(s2);
 						this.keywordsTable.put(s2, l);
