@@ -53,19 +53,8 @@ namespace DorvoVia.Tests
         {
             string source = Path.Combine(ProgramRun.NewDirectory(), "Hello.dorvovia");
             File.WriteAllText(source, "<IMPORT>\n<DorvoVia>\nclass Hello { }\n<% int x = 1; %>\n<% int y = x; %>\n?>\n");
-            var printed = new MemoryStream();
-            var saved = global::java.lang.System.@out;
-            global::java.lang.System.setOut(new global::java.io.PrintStream(new global::java.io.StreamOutputStream(printed)));
-            try
-            {
-                new com.ikvm.runtime.belrerex.CC(source);
-            }
-            finally
-            {
-                global::java.lang.System.setOut(saved);
-            }
             // Each table lists every word with all the lines it stands on.
-            string tables = Encoding.UTF8.GetString(printed.ToArray());
+            string tables = LibraryTests.Run("", () => new com.ikvm.runtime.belrerex.CC(source));
             Assert.Contains("\nclass = [3]\n", tables);
             Assert.Contains("\nint = [4, 5]\n", tables);
             Assert.Contains("\nx = [4, 5]\n", tables);

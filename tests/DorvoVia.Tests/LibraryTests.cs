@@ -17,7 +17,7 @@ namespace DorvoVia.Tests
         private static readonly string Dir = ProgramRun.NewDirectory();
 
         // Runs act with input on standard input; returns what it wrote through System.out and Console.
-        private static string Run(string input, Action act)
+        internal static string Run(string input, Action act)
         {
             var savedIn = java.lang.System.@in;
             var savedOut = java.lang.System.@out;
